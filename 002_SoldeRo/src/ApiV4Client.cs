@@ -1,0 +1,49 @@
+using SoldeRo.Dto;
+using System;
+using System.Collections.Generic;
+
+namespace SoldeRo
+{
+    internal partial class ApiV4Client
+    {
+        /// <summary>
+        /// Fetches one product attached to an order; both path segments are escaped before being
+        /// placed in the URL.
+        /// </summary>
+        public Product FetchProductForOrder(string orderUid, uint productId)
+        {
+            var response = Get($"store/orders/{ Uri.EscapeUriString(orderUid)}/products/{ Uri.EscapeUriString(productId.ToString()) }");
+            var ret = new Product(response.GetContent<ProductDto>());
+            return ret;
+        }
+
+        /// <summary>
+        /// Collects every product of an order by requesting pages from 1 upward until the page
+        /// count reported by the service is reached.
+        /// </summary>
+        public List<Product> FetchProductsForOrder(string orderUid)
+        {
+            var ret = new List<Product>();
+
+            int totalPages;
+            int currentPage = 1;
+
+            // A do-while so the first page is always requested, even when the reported count is
+            // zero or less.
+            do
+            {
+                var response = Get($"store/orders/{ Uri.EscapeUriString(orderUid)}/products?page={currentPage}");
+                var productList = response.GetContent<List<ProductDto>>();
+                // The reported TotalCount is read as the number of pages; with 3 pages, requests
+                // go to pages 1, 2 and 3.
+                totalPages = response.TotalCount;
+
+                ret.AddRange(productList.ConvertAll(r => { return new Product(r); }));
+
+                currentPage += 1;
+            } while (currentPage <= totalPages);
+
+            return ret;
+        }
+    }
+}

@@ -1,0 +1,122 @@
+using SoldeRo.Dto;
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace SoldeRo
+{
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
+    [Serializable]
+    public class DeviceService : BaseService, IDeviceService
+    {
+        /// <summary>
+        /// Null when Count is 0; the items come from the reply even if Count differs from how many
+        /// there are.
+        /// </summary>
+        public Device[] ListDevices(ListDevicesRequestDto dto, out uint Count)
+        {
+            var ret = _managementService.ListDevices(dto, out Count);
+
+            if (Count > 0)
+            {
+                var devices = new List<Device>();
+                foreach (var deviceDto in ret)
+                {
+                    devices.Add(new Device(deviceDto));
+                }
+
+                return devices.ToArray();
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// Copies the same fields as Device does for its variables; null when count is 0.
+        /// </summary>
+        public DeviceVariable[] ListDeviceVariables(ListDeviceVariablesRequestDto dto, out uint count)
+        {
+            var ret = _managementService.ListDeviceVariables(dto, out count);
+
+            if (count > 0)
+            {
+                var variables = new List<DeviceVariable>();
+                foreach (var dVarDto in ret)
+                {
+                    variables.Add(new DeviceVariable
+                    {
+                        ID = dVarDto.Id,
+                        CreatedAt = dVarDto.CreatedAt,
+                        Device = dVarDto.Device,
+                        Variable = dVarDto.Variable,
+                        Value = dVarDto.Value
+                    });
+                }
+
+                return variables.ToArray();
+            }
+
+            return null;
+        }
+
+        public string ResetDevice(ulong deviceId)
+        {
+            return _managementService.ResetDevice(deviceId);
+        }
+
+        /// <summary>
+        /// A null borrowUntil is passed through as is; the return value is the date the service
+        /// reports.
+        /// </summary>
+        public System.DateTime BorrowDevice(ulong deviceId, System.DateTime? borrowUntil = null)
+        {
+            return _managementService.BorrowDevice(deviceId, borrowUntil);
+        }
+
+        public string BlacklistDevice(ulong deviceId)
+        {
+            return _managementService.BlacklistDevice(deviceId);
+        }
+
+        /// <summary>
+        /// Reads the reply without a null check, so an empty reply fails here.
+        /// </summary>
+        public DeviceVariable CreateDeviceVariable(CreateDeviceVariableDto dto)
+        {
+            var dVariableDto = _managementService.CreateDeviceVariable(dto);
+
+            return new DeviceVariable
+            {
+                ID = dVariableDto.Id,
+                CreatedAt = dVariableDto.CreatedAt,
+                Device = dVariableDto.Device,
+                Variable = dVariableDto.Variable,
+                Value = dVariableDto.Value
+            };
+        }
+
+        /// <summary>
+        /// variableId picks the variable to change, and the DTO carries the new content.
+        /// </summary>
+        public DeviceVariable UpdateDeviceVariable(CreateDeviceVariableDto dto, uint variableId)
+        {
+            var dVariableDto = _managementService.UpdateDeviceVariable(dto, variableId);
+
+            return new DeviceVariable
+            {
+                ID = dVariableDto.Id,
+                CreatedAt = dVariableDto.CreatedAt,
+                Device = dVariableDto.Device,
+                Variable = dVariableDto.Variable,
+                Value = dVariableDto.Value
+            };
+        }
+
+        public string DeleteDeviceVariable(uint variableId)
+        {
+            return _managementService.DeleteDeviceVariable(variableId);
+        }
+    }
+}

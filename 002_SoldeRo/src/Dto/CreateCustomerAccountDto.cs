@@ -1,0 +1,43 @@
+using System.Runtime.Serialization;
+
+namespace SoldeRo.Dto
+{
+    /// <summary>
+    /// Create request built from a CustomerAccount. It copies only the editable fields; the server
+    /// assigns id, company and counts.
+    /// </summary>
+    [DataContract]
+    class CreateCustomerAccountDto
+    {
+        /// <summary>
+        /// Internal, so only code in this assembly can build one from a CustomerAccount.
+        /// </summary>
+        internal CreateCustomerAccountDto(CustomerAccount account)
+        {
+            Code = account.Code;
+            Name = account.Name;
+            Description = account.Description;
+            Phone = account.Phone;
+            Address = account.Address;
+            Email = account.Email;
+        }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "code")]
+        public string Code { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "name")]
+        public string Name { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "description")]
+        public string Description { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "phone")]
+        public string Phone { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "address")]
+        public string Address { get; set; }
+
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "email")]
+        public string Email { get; set; }
+    }
+}

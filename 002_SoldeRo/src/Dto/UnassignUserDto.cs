@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace SoldeRo.Dto
+{
+    /// <summary>
+    /// Body carrying the licence user id to remove. An id of 0 is omitted from the JSON.
+    /// </summary>
+    [DataContract]
+    class UnassignUserDto
+    {
+        public UnassignUserDto(UInt64 id)
+        {
+            LicenseUserId = id;
+        }
+        [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "license_user_id")]
+        public UInt64 LicenseUserId { get; set; }
+    }
+}

@@ -1,0 +1,522 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Json;
+using System.Text;
+using System.Text.RegularExpressions;
+using SoldeRo.ErrorHandler;
+using SoldeRo.Utils;
+
+namespace SoldeRo.Http
+{
+    /// <summary>
+    /// Shared base for the web API clients. Subclasses supply CreateRequest, which builds the
+    /// authenticated request. Every verb logs the request, checks connectivity, then sends it.
+    /// Non-success responses are turned into typed exceptions.
+    /// </summary>
+    abstract class BaseClient : IWebApiClient
+    {
+        /// <summary>
+        /// Lower bound for the process-wide connection limit. A higher existing limit is left
+        /// alone.
+        /// </summary>
+        public const int MinConnections = 25;
+
+        private static readonly Regex SecretFieldPattern =
+            new Regex("\"(password|new_password)\"\\s*:\\s*\"(?:[^\"\\\\]|\\\\.)*\"", RegexOptions.Compiled);
+
+        protected readonly ManagementConfiguration _configuration;
+        protected readonly IHandleError _errorHandler;
+        protected readonly IWebProxy _proxy;
+
+        protected abstract HttpWebRequest CreateRequest(string url, string method);
+
+        public BaseClient(ManagementConfiguration configuration, IHandleError errorHandler)
+        {
+            // This is process-wide: it replaces the security protocol setting for every
+            // HttpWebRequest in the application.
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+            if (ServicePointManager.DefaultConnectionLimit < MinConnections)
+            {
+                ServicePointManager.DefaultConnectionLimit = MinConnections;
+            }
+            if (configuration == null)
+            {
+                throw new ArgumentNullException("Configuration can not be null");
+            }
+
+            _configuration = configuration;
+            _errorHandler = errorHandler;
+
+            // With no custom proxy, _proxy stays null and request creation decides which proxy to
+            // use.
+            if (_configuration.Proxy.IsCustomProxySet())
+            {
+                _proxy = new WebProxy(_configuration.Proxy.ProxyUri);
+            }
+        }
+
+        /// <summary>
+        /// Builds the query string from the dto's data members. Returns the body only for 2xx.
+        /// Failures go through HandleExceptionOnResponse; if that returns without throwing, the
+        /// result is null.
+        /// </summary>
+        public string Get<RequestDto>(string requestUrl, RequestDto dto)
+        {
+            try
+            {
+                WriteToLog(requestUrl, dto);
+
+                string urlWithQuery = GetUrlWithParams(requestUrl, dto);
+                HttpWebRequest request = CreateRequest(urlWithQuery, "GET");
+                CheckConnection(request.Proxy);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+
+                var statusCode = (int)response.StatusCode;
+                string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
+
+                Logger.LogResponse(statusCode, responseParams);
+
+                if (statusCode >= 200 && statusCode < 300)
+                {
+                    return responseParams;
+                }
+            }
+            catch (Exception e)
+            {
+                HandleExceptionOnResponse(e);
+            }
+            return null;
+        }
+
+        public ResponseDto Get<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
+        {
+            string response = Get(requestUrl, dto);
+            var responseDto = ReadResponse<ResponseDto>(response);
+            return responseDto;
+        }
+
+        public string Get(string requestlUrl)
+        {
+            // A string has no DataMember properties, so the URL is sent without a query string.
+            return Get(requestlUrl, "");
+        }
+
+        public string Delete(string requestUrl)
+        {
+            try
+            {
+                Logger.LogRequest(requestUrl.Replace('_', ' '), null);
+
+                var request = CreateRequest(requestUrl, "DELETE");
+                CheckConnection(request.Proxy);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+
+                var statusCode = (int)response.StatusCode;
+                var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
+
+                Logger.LogResponse(statusCode, responseParams);
+
+                if (statusCode >= 200 && statusCode < 300)
+                {
+                    return responseParams;
+                }
+            }
+            catch (Exception e)
+            {
+                HandleExceptionOnResponse(e);
+            }
+            return null;
+        }
+
+        public string Post(string requestUrl, string dto)
+        {
+            try
+            {
+                // The body is masked only in the log; the unmasked dto is what gets written to the
+                // request.
+                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(dto));
+
+                var request = CreateRequest(requestUrl, "POST");
+                CheckConnection(request.Proxy);
+
+                // UTF-8 without a byte order mark, so the JSON body does not start with a BOM.
+                using (StreamWriter sw = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false)))
+                {
+                    sw.Write(dto);
+                }
+
+                var response = (HttpWebResponse)request.GetResponse();
+                int statusCode = (int)response.StatusCode;
+                var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
+
+                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+
+                if (statusCode >= 200 && statusCode < 300)
+                {
+                    return responseParams;
+                }
+            }
+            catch (Exception e)
+            {
+                HandleExceptionOnResponse(e);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Null or empty content yields default(ResponseDto), not an exception.
+        /// </summary>
+        public ResponseDto ReadResponse<ResponseDto>(string responseContent)
+        {
+            if (string.IsNullOrEmpty(responseContent))
+            {
+                return default(ResponseDto);
+            }
+
+            var stream1 = new MemoryStream();
+
+            // The writer is not disposed here, because disposing it would also close stream1
+            // before it is read.
+            var writer = new StreamWriter(stream1);
+            writer.Write(responseContent);
+            writer.Flush();
+            stream1.Position = 0;
+            ResponseDto responseDto;
+            try
+            {
+                var ser = new DataContractJsonSerializer(typeof(ResponseDto));
+                responseDto = (ResponseDto)ser.ReadObject(stream1);
+            }
+            catch (SerializationException se)
+            {
+                // If the body is not the expected shape, it may be a server error object. A
+                // non-empty ErrorDto goes to the handler, which can throw a typed exception.
+                // Otherwise the generic exception below is thrown.
+                WriteToLog(se);
+
+                stream1.Position = 0;
+                try
+                {
+                    var ser = new DataContractJsonSerializer(typeof(Dto.ErrorDto));
+                    var err = (Dto.ErrorDto)ser.ReadObject(stream1);
+                    if (!err.IsEmpty())
+                    {
+                        _errorHandler.HandleError(err);
+                    }
+                }
+                catch (SerializationException) { }
+
+                throw new UnknownSoldeRoException("Could not read server response.", se);
+            }
+            return responseDto;
+        }
+
+        /// <summary>
+        /// Returns null if serialization fails, so callers must expect null. When base64Encode is
+        /// true, the serialized bytes are returned as Base64 instead of text.
+        /// </summary>
+        public string GetJsonString<RequestDto>(RequestDto dto, bool base64Encode = false)
+        {
+            try
+            {
+                var ser = new DataContractJsonSerializer(typeof(RequestDto));
+                var ms = new MemoryStream();
+                ser.WriteObject(ms, dto);
+                var jsonBytes = ms.ToArray();
+                var str = base64Encode ? Convert.ToBase64String(jsonBytes) : Encoding.Default.GetString(jsonBytes);
+                return str;
+            }
+            catch (SerializationException se)
+            {
+                WriteToLog(se);
+                return null;
+            }
+        }
+
+        public string Post<RequestDto>(string requestUrl, RequestDto dto)
+        {
+            string json = GetJsonString(dto);
+
+            // Rename Metadata
+            json = json.Replace("\"metadata_string\"", "\"metadata\"");
+            return Post(requestUrl, json);
+        }
+
+        public ResponseDto Post<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
+        {
+            string response = Post(requestUrl, dto);
+            var responseDto = ReadResponse<ResponseDto>(response);
+            return responseDto;
+        }
+
+        /// <summary>
+        /// Sends HEAD to the empty relative URL. Every failure surfaces as NetworkException, and an
+        /// existing NetworkException is not wrapped again.
+        /// </summary>
+        public void CheckIsOnline()
+        {
+            try
+            {
+                Logger.LogRequest("check is service online", null);
+
+                var request = CreateRequest("", "HEAD");
+                CheckConnection(request.Proxy);
+                var response = (HttpWebResponse)request.GetResponse();
+
+                Logger.LogResponse((int)response.StatusCode, null);
+            }
+            catch (Exception e)
+            {
+                NetworkException ne = e is NetworkException ? (NetworkException)e : new NetworkException(e);
+                WriteToLog(ne);
+                throw ne;
+            }
+        }
+
+        /// <summary>
+        /// Always ends by throwing. A WebException with no response means the server was never
+        /// reached, so it becomes NetworkException. Without an error handler or a response, the
+        /// exception is rethrown as is.
+        /// </summary>
+        protected void HandleExceptionOnResponse(Exception originException)
+        {
+            HttpWebResponse response = null;
+            WebException webException = null;
+
+            if (originException is WebException)
+            {
+                webException = (WebException)originException;
+                response = webException.Response as HttpWebResponse;
+
+                if (response == null)
+                {
+                    // Server is unreachable
+                    originException = new NetworkException(originException);
+                }
+            }
+
+            if (_errorHandler == null || response == null)
+            {
+                WriteToLog(originException);
+                throw originException;
+            }
+
+            Dto.ErrorDto errorDto = null;
+            var ser = new DataContractJsonSerializer(typeof(Dto.ErrorDto));
+
+            try
+            {
+                var stream = response.GetResponseStream();
+                errorDto = (Dto.ErrorDto)ser.ReadObject(stream);
+                // A body with neither a code nor a message counts as unparsed, and the raw text is
+                // used below. A missing status is filled in from the HTTP response.
+                if (errorDto != null)
+                {
+                    if (errorDto.ErrorCode == null && errorDto.ErrorMessage == null)
+                    {
+                        errorDto = null;
+                    }
+                    else if (errorDto.StatusCode == default(HttpStatusCode))
+                    {
+                        errorDto.StatusCode = response.StatusCode;
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                WriteToLog(e);
+            }
+            if (errorDto == null)
+            {
+                response.GetResponseStream().Position = 0;
+                string responseContent = new StreamReader(response.GetResponseStream()).ReadToEnd();
+                errorDto = new Dto.ErrorDto()
+                {
+                    StatusCode = response.StatusCode,
+                    ErrorMessage = responseContent
+                };
+            }
+
+            WriteToLog(webException, "error - " + (errorDto.ErrorCode ?? "null") + ", msg - " + errorDto.ErrorMessage);
+            _errorHandler.HandleError(errorDto);
+        }
+
+        /// <summary>
+        /// Only properties marked DataMember are included, including non-public ones; null values
+        /// are skipped. Example: members page=2 and q=null give "url?page=2".
+        /// </summary>
+        protected string GetUrlWithParams<RequestDto>(string requestUrl, RequestDto dto)
+        {
+            var properties = dto.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).
+             Where(p => p.GetCustomAttributes(typeof(DataMemberAttribute), true).Count() > 0);
+
+            if (properties.Count() == 0)
+            {
+                return requestUrl;
+            }
+
+            StringBuilder sb = new StringBuilder(requestUrl);
+            sb.Append("?");
+
+            bool isParamWritten = false;
+
+            foreach (var property in properties)
+            {
+                var paramName = ((DataMemberAttribute)property.GetCustomAttributes(typeof(DataMemberAttribute), true)[0]).Name;
+
+                var paramValue = property.GetValue(dto)?.ToString();
+                if (paramValue != null)
+                {
+                    if (isParamWritten)
+                    {
+                        sb.Append("&");
+                    }
+                    sb.Append(paramName);
+                    sb.Append("=");
+                    sb.Append(paramValue);
+                    isParamWritten = true;
+                }
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Only this overload checks IsLoggingEnabled. The verb methods call Logger directly.
+        /// </summary>
+        protected void WriteToLog<RequestDto>(string requestUrl, RequestDto dto)
+        {
+            if (_configuration.IsLoggingEnabled)
+            {
+                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(GetJsonString(dto)));
+            }
+        }
+
+        /// <summary>
+        /// When no details are given, the inner exception's message is used as the details.
+        /// </summary>
+        protected void WriteToLog(Exception ex, string details = null)
+        {
+            if (_configuration.IsLoggingEnabled)
+            {
+                if (string.IsNullOrEmpty(details) && ex.InnerException != null)
+                {
+                    details = ex.InnerException.Message;
+                }
+                Logger.LogException(ex.GetType().FullName, ex.Message, details);
+            }
+        }
+
+        /// <summary>
+        /// Replaces the string value of "password" and "new_password" keys, including values with
+        /// escaped quotes. Example: {"password":"a\"b"} becomes {"password":"***"}.
+        /// </summary>
+        private static string MaskSecrets(string content)
+        {
+            if (string.IsNullOrEmpty(content))
+            {
+                return content;
+            }
+            return SecretFieldPattern.Replace(content, "\"$1\":\"***\"");
+        }
+
+        /// <summary>
+        /// Runs a raw TCP probe only when the proxy bypasses the service URL, that is for a direct
+        /// connection. When a proxy is in use, nothing is checked here. Every failure is wrapped in
+        /// NetworkException.
+        /// </summary>
+        protected void CheckConnection(IWebProxy proxy)
+        {
+            if (!proxy.IsBypassed(new Uri(_configuration.BaseServiceUrl)))
+            {
+                return;
+            }
+
+            // Network check
+            try
+            {
+                using (var client = new TcpClient())
+                {
+                    var address = new Uri(_configuration.ServiceURL);
+                    var result = client.BeginConnect(address.Host, address.Port, null, null);
+
+                    var ts = TimeSpan.Zero;
+                    // 0 NetworkTimeout
+                    if (_configuration.NetworkTimeout == 0)
+                    {
+                        // 100seconds default timeout
+                        ts = TimeSpan.FromMilliseconds(WebRequest.CreateDefault(address).Timeout);
+                    }
+                    else
+                    {
+                        ts = TimeSpan.FromSeconds(_configuration.NetworkTimeout);
+                    }
+                    var success = result.AsyncWaitHandle.WaitOne(ts);
+
+                    if (!success)
+                    {
+                        throw new WebException("Network operation timed out.", WebExceptionStatus.Timeout);
+                    }
+
+                    // EndConnect rethrows a connection failure that happened within the wait
+                    // period.
+                    client.EndConnect(result);
+                }
+            }
+            catch (Exception e)
+            {
+                throw new NetworkException(e);
+            }
+        }
+
+        public string Patch(string requestUrl, string dto)
+        {
+            try
+            {
+                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(dto));
+
+                var request = CreateRequest(requestUrl, "PATCH");
+                CheckConnection(request.Proxy);
+
+                using (StreamWriter sw = new StreamWriter(request.GetRequestStream(), new UTF8Encoding(false)))
+                {
+                    sw.Write(dto);
+                }
+
+                var response = (HttpWebResponse)request.GetResponse();
+                int statusCode = (int)response.StatusCode;
+                var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
+
+                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+
+                if (statusCode >= 200 && statusCode < 300)
+                {
+                    return responseParams;
+                }
+            }
+            catch (Exception e)
+            {
+                HandleExceptionOnResponse(e);
+            }
+            return null;
+        }
+
+        public string Patch<RequestDto>(string requestUrl, RequestDto dto)
+        {
+            // Unlike Post, this sends the serialized JSON as is, without the metadata key rename.
+            return Patch(requestUrl, GetJsonString(dto));
+        }
+
+        public ResponseDto Patch<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
+        {
+            string response = Patch(requestUrl, dto);
+            var responseDto = ReadResponse<ResponseDto>(response);
+            return responseDto;
+        }
+    }
+}

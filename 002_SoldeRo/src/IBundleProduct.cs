@@ -1,0 +1,24 @@
+using System.Runtime.InteropServices;
+
+namespace SoldeRo
+{
+    /// <summary>
+    /// Bundled product interface.
+    /// </summary>
+    [Guid("7EF534A8-7495-4137-A40B-12512E93BA02")]
+    public interface IBundleProduct
+    {
+        /// <summary>
+        /// Bundled product ID.
+        /// </summary>
+        uint Id { get; }
+        /// <summary>
+        /// Short code.
+        /// </summary>
+        string ShortCode { get; }
+        /// <summary>
+        /// Product name.
+        /// </summary>
+        string ProductName { get; }
+    }
+}

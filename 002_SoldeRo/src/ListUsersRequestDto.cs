@@ -1,0 +1,30 @@
+using System.Runtime.Serialization;
+
+namespace SoldeRo
+{
+    [DataContract]
+    public class ListUsersRequestDto : BaseListDto
+    {
+        [DataMember(Name = "true_email__icontains", IsRequired = false, EmitDefaultValue = false)]
+        public string EmailContains { get; set; }
+
+        [DataMember(Name = "true_email__iexact", IsRequired = false, EmitDefaultValue = false)]
+        public string EmailExact { get; set; }
+
+        /// <summary>
+        /// The null-check sense of "__isnull" is sent as given: true asks for users whose
+        /// managing_orders is null.
+        /// </summary>
+        [DataMember(Name = "managing_orders__isnull", IsRequired = false, EmitDefaultValue = false)]
+        public bool? ManagingOrders { get; set; }
+
+        [DataMember(Name = "first_name__icontains", IsRequired = false, EmitDefaultValue = false)]
+        public string FirstNameContains { get; set; }
+
+        [DataMember(Name = "last_name__icontains", IsRequired = false, EmitDefaultValue = false)]
+        public string LastNameContains { get; set; }
+
+        [DataMember(Name = "phone__icontains", IsRequired = false, EmitDefaultValue = false)]
+        public string PhoneContains { get; set; }
+    }
+}

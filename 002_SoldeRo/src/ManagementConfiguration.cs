@@ -1,0 +1,239 @@
+using SoldeRo.Utils;
+using System;
+using System.Runtime.InteropServices;
+
+namespace SoldeRo
+{
+    [Guid("86AA7B11-D706-3F3C-A7E7-248BB9759EB2")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    [Serializable]
+    public class ManagementConfiguration : IManagementConfiguration
+    {
+        private ManagementExtendedOptions _extendedOptions;
+        private const string SdkVersionValue = "1.17.0";
+        private const int SoldeRoAPIVersionValue = 1;
+
+        // service url
+        private string _baseServiceUrl = "https://saas.soldero.com/";
+
+        /// <summary>
+        /// ManagementConfiguration constructor without parameters.
+        /// Used by DI
+        /// </summary>
+        public ManagementConfiguration()
+        {
+            // Assigning through the setter builds the service URL and resolves the log path even
+            // when there is no key.
+            ExtendedOptions = new ManagementExtendedOptions();
+        }
+
+        /// <summary>
+        /// Create ManagementConfiguration from ManagementKey.
+        /// </summary>
+        /// <param name="managementKey"> SoldeRo management key. </param>
+        /// <param name="extendedOptions"> Extended Options (Proxy, logging, timeout) </param>
+        public ManagementConfiguration(string managementKey, ManagementExtendedOptions extendedOptions = null)
+        {
+            if (string.IsNullOrEmpty(managementKey))
+            {
+                throw new ArgumentException("Management key can not be empty.");
+            }
+
+            ApiKey = managementKey;
+            // A null value falls back to default options inside the setter.
+            ExtendedOptions = extendedOptions;
+        }
+
+        public string ApiKey { get; set; }
+
+        public bool IsLoggingEnabled { get; protected set; }
+
+        internal string ServiceURL { get; set; }
+
+        internal string BaseServiceUrl { get => _baseServiceUrl; set => _baseServiceUrl = value; }
+
+        public string LogFilePath { get; private set; }
+
+        public string SdkVersion => SdkVersionValue;
+
+        public uint SoldeRoAPIVersion => SoldeRoAPIVersionValue;
+
+        public ProxySettings Proxy
+        {
+            get => ExtendedOptions.Proxy;
+            set => ExtendedOptions.Proxy = value;
+        }
+
+        public int NetworkTimeout
+        {
+            get => ExtendedOptions.NetworkTimeout;
+            set => ExtendedOptions.NetworkTimeout = value;
+        }
+
+        public ManagementExtendedOptions ExtendedOptions
+        {
+            get => _extendedOptions;
+            set
+            {
+                if (value == null)
+                {
+                    _extendedOptions = new ManagementExtendedOptions();
+                }
+                else
+                {
+                    _extendedOptions = value;
+                }
+
+                // An empty ServiceURL in the options keeps the earlier base address.
+                if (!string.IsNullOrEmpty(ExtendedOptions.ServiceURL))
+                    BaseServiceUrl = ExtendedOptions.ServiceURL;
+
+                ServiceURL = BaseServiceUrl;
+
+                if (!ServiceURL.EndsWith("/"))
+                {
+                    ServiceURL += "/";
+                }
+
+                ServiceURL = ServiceURL + "api/v" + SoldeRoAPIVersion + "/";
+
+                // The existing log is cleared on every assignment of options, before the new
+                // folder is chosen.
+                Logger.DeleteLog();
+
+                LogFilePath = LogFileRepository.GetLogFilePath(ExtendedOptions.LogFilePath);
+                IsLoggingEnabled = ExtendedOptions.EnableLogging;
+                if (IsLoggingEnabled)
+                {
+                    // The log folder changes only when logging is enabled; otherwise the logger's
+                    // earlier folder is kept.
+                    Logger.LogFolder = LogFilePath;
+                }
+            }
+        }
+    }
+
+    [Serializable]
+    [Guid("85E9A215-274F-3860-8833-35E34AEE122E")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    public class ManagementExtendedOptions : IManagementExtendedOptions
+    {
+        public ManagementExtendedOptions()
+        {
+            NetworkTimeout = 7;
+            EnableLogging = false;
+            Proxy = new ProxySettings();
+        }
+
+        /// <summary>
+        /// Path to which the management SDK writes logs (if logging is enabled) and offline license files. Mandatory parameter.
+        /// </summary>
+        /// <value> Log file path</value>
+        public string LogFilePath { get; set; }
+
+        /// <summary>
+        /// Bool parameter that turns on/off the logging
+        /// </summary>
+        /// <value> Is Logging enabled </value>
+        public bool EnableLogging { get; set; }
+
+        /// <summary>
+        /// Service URL
+        /// </summary>
+        /// <value> service url</value>
+        public string ServiceURL { get; set; }
+
+        public ProxySettings Proxy { get; set; }
+
+        /// <summary>
+        /// The number of seconds the request waits before throwing an Timeout exception (default is 7 seconds).
+        /// </summary>
+        /// <value> Network timeout value in seconds </value>
+        public int NetworkTimeout { get; set; }
+    }
+
+    [Serializable]
+    [Guid("1D201A5A-7239-3123-9D3E-9ED00526E2C6")]
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComVisible(true)]
+    public class ProxySettings : IProxySettings
+    {
+        private bool _useDefaultCredentials = false;
+
+        public ProxySettings()
+        {
+        }
+
+        /// <summary>
+        /// Default credentials are on by default, and turning them on blanks the user and password.
+        /// </summary>
+        public ProxySettings(string proxyUri, bool useDefaultCredentials = true)
+        {
+            ProxyUri = proxyUri;
+            UseDefaultCredentials = useDefaultCredentials;
+        }
+
+        public ProxySettings(string user, string password)
+        {
+            User = user;
+            Password = password;
+        }
+
+        public ProxySettings(string user, string password, string proxyUri)
+        {
+            User = user;
+            Password = password;
+            ProxyUri = proxyUri;
+        }
+
+        /// <summary>
+        /// Proxy address used for management SDK requests
+        /// </summary>
+        public string ProxyUri { get; set; }
+
+        /// <summary>
+        /// username used for authentication with the proxy
+        /// </summary>
+        public string User { get; set; }
+
+        /// <summary>
+        /// password used for authentication with the proxy
+        /// </summary>
+        public string Password { get; set; }
+
+        /// <summary>
+        /// use default windows credentials for authentication with the proxy
+        /// </summary>
+        public bool UseDefaultCredentials
+        {
+            get => _useDefaultCredentials;
+            set
+            {
+                // Turning default credentials on clears any stored user and password. Turning them
+                // off restores nothing.
+                if (value)
+                {
+                    User = string.Empty;
+                    Password = string.Empty;
+                }
+                _useDefaultCredentials = value;
+            }
+        }
+
+        internal bool IsCustomProxySet()
+        {
+            return !string.IsNullOrEmpty(ProxyUri);
+        }
+
+        /// <summary>
+        /// Only the user decides this; a password without a user does not count as custom
+        /// credentials.
+        /// </summary>
+        internal bool IsCustomCredsSet()
+        {
+            return !string.IsNullOrEmpty(User);
+        }
+    }
+}

@@ -1,0 +1,171 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using System.Collections.Generic;
+using SoldeRo.Dto;
+
+namespace SoldeRo
+{
+    /// <summary>
+    /// A read-only snapshot of a product, built from a ProductDto. Its public parameterless
+    /// constructor leaves every property at its default, because all of them are getter-only.
+    /// </summary>
+    [ComVisible(true)]
+    [ClassInterface(ClassInterfaceType.None)]
+    [Guid("A9D031C5-E976-3D0D-A4A0-649EF16AE80C")]
+    [Serializable]
+    public class Product : IProduct
+    {
+        public Product()
+        {
+        }
+
+        internal Product(ProductDto product)
+        {
+            Id = product.Id;
+            // A collection that is absent in the DTO stays null here rather than becoming an empty
+            // array. The same applies to features, custom fields and installation files.
+            if (product.UpgradeFrom != null)
+            {
+                List<ulong> ids = new List<ulong>();
+                foreach (var upgFromItem in product.UpgradeFrom)
+                {
+                    ids.Add(upgFromItem);
+                }
+                UpgradeFrom = ids.ToArray();
+            }
+
+            if (product.ProductFeatures != null)
+            {
+                List<ProductFeature> features = new List<ProductFeature>();
+                foreach (var feature in product.ProductFeatures)
+                {
+                    features.Add(new ProductFeature(feature));
+                }
+
+                ProductFeatures = features.ToArray();
+            }
+
+            if (product.CustomFields != null)
+            {
+                List<ProductCustomField> customFields = new List<ProductCustomField>();
+                foreach (var customField in product.CustomFields)
+                {
+                    customFields.Add(new ProductCustomField(customField));
+                }
+
+                CustomFields = customFields.ToArray();
+            }
+
+            if (product.InstallationFiles != null)
+            {
+                List<InstallationFile> files = new List<InstallationFile>();
+                foreach (var installationFile in product.InstallationFiles)
+                {
+                    files.Add(new InstallationFile(installationFile));
+                }
+
+                InstallationFiles = files.ToArray();
+            }
+            CreatedAt = product.CreatedAt;
+            UpdatedAt = product.UpdatedAt;
+            ProductName = product.Name;
+            ShortCode = product.ShortCode;
+            Active = product.Active;
+            ValidDuration = product.ValidDuration;
+            AllowTrial = product.AllowTrial;
+            TrialDays = product.TrialDays;
+            // A missing MaxActivations in the DTO becomes 0.
+            MaxActivations = product.MaxActivations ?? 0;
+            HardwareIdRequired = product.HardwareIdRequired;
+            IsUpgrade = product.IsUpgrade;
+            SubscriptionDuration = product.SubscriptionDuration;
+            EnableMaintenancePeriod = product.EnableMaintenancePeriod;
+            MaintenanceDuration = product.MaintenanceDuration;
+            IsFloating = product.IsFloating;
+            IsFloatingCloud = product.IsFloatingCloud;
+            FloatingUsers = product.FloatingUsers;
+            FloatingTimeout = product.FloatingTimeout;
+            // The license type arrives as a string and is mapped to the enum by
+            // LicenseTypeExtensions.FromString.
+            DefaultLicenseType = LicenseTypeExtensions.FromString(product.DefaultLicenseType);
+            IsUserLocked = product.IsUserLocked;
+            IsNodeLocked = product.IsNodeLocked;
+            MaxConsumptions = product.MaxConsumptions;
+            AuthorizationMethod = product.AuthorizationMethod;
+            PreventVm = product.PreventVm;
+            AllowOverages = product.AllowOverages;
+            MaxOverages = product.MaxOverages;
+            ResetConsumption = product.ResetConsumption;
+            ConsumptionPeriod = product.ConsumptionPeriod;
+            IsArchived = product.IsArchived;
+            Company = product.Company;
+            Metadata = product.Metadata;
+        }
+
+        public ulong Id { get; }
+
+        public ulong[] UpgradeFrom { get; }
+
+        public ProductFeature[] ProductFeatures { get; }
+
+        public ProductCustomField[] CustomFields { get; }
+        public InstallationFile[] InstallationFiles { get; }
+
+        public DateTime CreatedAt { get; }
+
+        public DateTime UpdatedAt { get; }
+
+        [DataMember(Name="product_name")]
+        public string ProductName { get; }
+
+        [DataMember(Name = "short_code")]
+        public string ShortCode { get; }
+
+        public bool Active { get; }
+
+        public string ValidDuration { get; }
+
+        [DataMember(Name = "allow_trial")]
+        public bool AllowTrial { get; }
+
+        [DataMember(Name = "trial_days")]
+        public int TrialDays { get; }
+
+        public int MaxActivations { get; }
+
+        public bool HardwareIdRequired { get; }
+
+        public bool IsUpgrade { get; }
+
+        public string SubscriptionDuration { get; }
+
+        public bool EnableMaintenancePeriod { get; }
+
+        public string MaintenanceDuration { get; }
+
+        public bool IsFloating { get; }
+
+        public bool IsFloatingCloud { get; }
+
+        public int FloatingUsers { get; }
+
+        public int FloatingTimeout { get; }
+        public LicenseType DefaultLicenseType { get; }
+        public bool IsUserLocked { get; }
+        public bool IsNodeLocked { get; }
+
+        public long MaxConsumptions { get; }
+        [DataMember(Name = "authorization_method")]
+        public string AuthorizationMethod { get; }
+
+        public bool PreventVm { get; }
+        public bool AllowOverages { get; }
+        public long MaxOverages { get; }
+        public bool ResetConsumption { get; }
+        public ConsumptionPeriod ConsumptionPeriod { get; }
+        public bool IsArchived { get; }
+        public uint Company { get; }
+        public string Metadata { get; }
+    }
+}
