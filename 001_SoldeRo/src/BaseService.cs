@@ -15,42 +15,64 @@ using System.Runtime.InteropServices;
 public abstract partial class BaseService : IService
 {
 	/// <summary>
-	/// The configuration is stored even when the server is unreachable, but the initialized flag is
-	/// set only if the probe succeeds.
+	/// Builds a configuration with the given key and the current extended options (defaults when
+	/// the service has none yet), then re-initializes the service with it.
 	/// </summary>
-	public void Initialize(ManagementConfiguration configuration)
+	public void SetManagementKey(string managementKey)
 	{
-		Configuration._configuration = configuration;
-		if (IsOnline())
-		{
-			Configuration._isInitialized = true;
-		}
-	}
-
-	public bool IsInitialized()
-	{
-		return Configuration._isInitialized;
+		SetConfiguration(new ManagementConfigurationFactory().CreateConfiguration(managementKey, CopyExtendedOptions()));
 	}
 
 	/// <summary>
-	/// With the default argument a failed probe returns false instead of throwing; pass true to get
-	/// the wrapped SoldeRoException.
+	/// Keeps the key and the other options, replaces the proxy and re-initializes the service.
 	/// </summary>
-	public bool IsOnline(bool throwExceptions = false)
+	public void SetProxySettings(string user, string password, string proxyUri = null)
 	{
-		try
+		ManagementExtendedOptions options = CopyExtendedOptions();
+		options.Proxy = new ManagementConfigurationFactory().CreateProxySettings(user, password, proxyUri);
+		SetConfiguration(CreateConfiguration(options));
+	}
+
+	/// <summary>
+	/// Keeps the key and the proxy, replaces the other options as CreateExtendedOptions builds them
+	/// (a null serviceURL gives the built-in default address) and re-initializes the service.
+	/// </summary>
+	public void SetExtendedOptions(string logFilePath, bool enableLogging = false, int networkTimeout = Constants.DEFAULT_NETWORK_TIMEOUT_SECONDS, string serviceURL = null)
+	{
+		ManagementExtendedOptions options = new ManagementConfigurationFactory().CreateExtendedOptions(logFilePath, enableLogging, networkTimeout, serviceURL);
+		options.Proxy = CopyExtendedOptions().Proxy;
+		SetConfiguration(CreateConfiguration(options));
+	}
+
+	public void SetConfiguration(ManagementConfiguration managementConfiguration)
+	{
+		Initialize(managementConfiguration);
+	}
+
+	/// <summary>
+	/// A copy of the extended options the service was initialized with, so a setter never changes a
+	/// configuration that other services share.
+	/// </summary>
+	private ManagementExtendedOptions CopyExtendedOptions()
+	{
+		ManagementExtendedOptions current = _managementService?.Configuration.ExtendedOptions ?? new ManagementExtendedOptions();
+		ManagementExtendedOptions options = new ManagementConfigurationFactory().CreateExtendedOptions(current.LogFilePath, current.EnableLogging, current.NetworkTimeout, current.ServiceURL);
+		options.Proxy = current.Proxy;
+		return options;
+	}
+
+	/// <summary>
+	/// A new configuration with the current key; without a key the parameterless constructor is
+	/// used, since the key constructor refuses an empty key.
+	/// </summary>
+	private ManagementConfiguration CreateConfiguration(ManagementExtendedOptions options)
+	{
+		string managementKey = _managementService?.Configuration.ApiKey;
+		if (string.IsNullOrEmpty(managementKey))
 		{
-			CheckIsOnline();
+			return new ManagementConfiguration { ExtendedOptions = options };
 		}
-		catch (SoldeRoException)
-		{
-			if (throwExceptions)
-			{
-				throw;
-			}
-			return false;
-		}
-		return true;
+		return new ManagementConfigurationFactory().CreateConfiguration(managementKey, options);
 	}
 }
 #endregion

@@ -11,7 +11,7 @@ namespace SoldeRo
     [Guid("D87F308A-4561-4A34-9C51-B28BA3652F49")]
     [ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class BundleProduct : IBundleProduct
+    public partial class BundleProduct : IBundleProduct
     {
         /// <summary>
         /// ID of the product.

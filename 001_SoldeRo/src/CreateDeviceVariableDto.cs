@@ -14,6 +14,9 @@ namespace SoldeRo
    public  class CreateDeviceVariableDto
    {
       /// <summary> ID of a device Variable will be associated with </summary>
+      /// <remarks>
+      /// Every member may be omitted; a zero device or null variable or value is simply not sent.
+      /// </remarks>
       [DataMember(Name="device",IsRequired=false,EmitDefaultValue= false)]
       public ulong Device { get; set; }
 

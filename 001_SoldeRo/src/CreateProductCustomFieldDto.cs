@@ -12,17 +12,26 @@ namespace SoldeRo
    /// are always sent, so an unset name or default value goes out as null.
    /// </summary>
    [DataContract]
-   public  class CreateProductCustomFieldDto
+   public  partial class CreateProductCustomFieldDto
    {
       /// <summary> Variable default value </summary>
+      /// <remarks>
+      /// Custom field default value
+      /// </remarks>
       [DataMember(Name="default_value")]
       public string DefaultValue { get; set; }
 
       /// <summary> Product ID to which Variable will be assigned </summary>
+      /// <remarks>
+      /// Product ID
+      /// </remarks>
       [DataMember(Name="product")]
       public ulong Product { get; set; }
 
       /// <summary> Variable name </summary>
+      /// <remarks>
+      /// Custom field name
+      /// </remarks>
       [DataMember(Name="name")]
       public string Name { get; set; }
 
@@ -31,6 +40,9 @@ namespace SoldeRo
       public string Description { get; set; }
 
       /// <summary> Variable type for validation </summary>
+      /// <remarks>
+      /// Custom field value type
+      /// </remarks>
       [DataMember(Name="data_type")]
       public string ValueType { get; set; }
    }

@@ -12,7 +12,7 @@ namespace SoldeRo
    /// so they are always sent, as null when unset.
    /// </summary>
    [DataContract]
-   public  class CreateProductFeatureDto
+   public  partial class CreateProductFeatureDto
    {
       /// <summary> Feature code (unique) </summary>
       [DataMember(Name="code")]
@@ -27,6 +27,10 @@ namespace SoldeRo
       public string Type { get; set; }
 
       /// <summary> Specify maximum consumption for Feature when it is Consumable </summary>
+      /// <remarks>
+      /// A zero here is omitted rather than sent, so a feature with no consumption cap cannot be
+      /// requested as an explicit zero.
+      /// </remarks>
       [DataMember(Name="max_consumption",IsRequired=false,EmitDefaultValue= false)]
       public long MaxConsumptions { get; set; }
 
@@ -42,17 +46,10 @@ namespace SoldeRo
       [DataMember(Name="reset_consumption",IsRequired=false,EmitDefaultValue= false)]
       public bool? ResetConsumption { get; set; }
 
-      /// <summary> Specify periods of use: once or daily (per metering period and feature is reset daily), monthly (per metering period and feature is reset monthly), yearly (per metering period and feature is reset yearly)  </summary>
-      [DataMember(Name="consumption_period",IsRequired=false,EmitDefaultValue= false)]
-      public string ConsumptionPeriodStr { get; set; }
-
-      /// <summary>
-      /// Not a DataMember, so this is never serialized by the contract serializer. Only
-      /// ConsumptionPeriodStr reaches the payload.
-      /// </summary>
-      public ConsumptionPeriod ConsumptionPeriod { get; set; }
-
       /// <summary> Specify product </summary>
+      /// <remarks>
+      /// Unlike the other ids, Product may be zero, and then it is dropped from the request.
+      /// </remarks>
       [DataMember(Name="product",IsRequired=false,EmitDefaultValue= false)]
       public ulong Product { get; set; }
    }

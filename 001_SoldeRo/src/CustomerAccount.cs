@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]
-public class CustomerAccount : ICustomerAccount
+public partial class CustomerAccount : ICustomerAccount
 {
 
 	/// <summary>
@@ -57,6 +57,8 @@ public class CustomerAccount : ICustomerAccount
 
 	/// <summary>
 	/// Reference
+	/// Reference and CognitoUserPoolId are read-only here, so they can only come from the
+	/// server.
 	/// </summary>
 	public string Reference { get; }
 

@@ -13,7 +13,7 @@ using System.Runtime.InteropServices;
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]
-public class CustomerLabel : ICustomerLabel
+public partial class CustomerLabel : ICustomerLabel
 {
 	/// <summary>
 	/// Label name

@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]
-public class Device : IDevice
+public partial class Device : IDevice
 {
 	/// <summary>
 	/// Device ID

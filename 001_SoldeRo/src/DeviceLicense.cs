@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]
-public class DeviceLicense : IDeviceLicense
+public partial class DeviceLicense : IDeviceLicense
 {
 
 	/// <summary>

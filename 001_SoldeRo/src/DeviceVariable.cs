@@ -12,7 +12,7 @@ using System.Runtime.InteropServices;
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]
-public class DeviceVariable : IDeviceVariable
+public partial class DeviceVariable : IDeviceVariable
 {
 	/// <summary>
 	/// Gets or sets the device variable ID

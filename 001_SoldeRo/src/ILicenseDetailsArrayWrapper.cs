@@ -6,13 +6,18 @@ namespace SoldeRo
     /// Lets COM clients, which cannot easily build typed arrays, fill a LicenseDetails array one
     /// slot at a time.
     /// </summary>
-    public interface ILicenseDetailsArrayWrapper
+    public partial interface ILicenseDetailsArrayWrapper
     {
         /// <summary>
         /// Must be called before Add; calling it again discards the slots filled so far.
+        /// Allocates size slots. Call it before Add.
         /// </summary>
         void Init(uint size);
 
+        /// <summary>
+        /// Fills the slot at index with a LicenseDetails made from these values. The index must be
+        /// below the size given to Init.
+        /// </summary>
         void Add(uint index,
             string LicenseKey,
             LicenseUser[] LicenseUsers,
@@ -35,6 +40,7 @@ namespace SoldeRo
 
         /// <summary>
         /// Returns the array as it stands, so slots never passed to Add stay null.
+        /// Returns the array that was filled.
         /// </summary>
         LicenseDetails[] GetArray();
     }

@@ -15,5 +15,10 @@ namespace SoldeRo
         void SetExtendedOptions(string logFilePath, bool enableLogging = false, int networkTimeout = Constants.DEFAULT_NETWORK_TIMEOUT_SECONDS, string serviceURL = null);
 
         void SetConfiguration(ManagementConfiguration managementConfiguration);
+
+        /// <summary>
+        /// Initializes the service with the configuration; ManagementService calls it on every service it hands out.
+        /// </summary>
+        void Initialize(ManagementConfiguration configuration);
     }
 }

@@ -10,7 +10,7 @@ namespace SoldeRo
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     [Serializable()]
-    public class InstallationFile : IInstallationFile
+    public partial class InstallationFile : IInstallationFile
     {
         /// <summary>
         /// Read-only auto-properties with no constructor shown, so every value stays at its default
@@ -31,6 +31,7 @@ namespace SoldeRo
         public string Channel { get; }
         /// <summary>
         /// Size is held as a string, not a number.
+        /// Size and ReleaseDate stay strings as they arrive and are not parsed here.
         /// </summary>
         public string Size { get; }
         public ulong Product { get; }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SoldeRo.Util;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
-using ActivationMode = SoldeRo.Util.License.ActivationMode;
 
 namespace SoldeRo
 {
@@ -16,7 +14,7 @@ namespace SoldeRo
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("51D06019-03D3-4705-9958-38C91EC8AFA2")]
-    public class License: ILicense
+    public partial class License: ILicense
     {
         // Properties
         public ulong Id { get; }
@@ -25,30 +23,6 @@ namespace SoldeRo
         /// Customer who owns the license.
         /// </summary>
         public Customer Owner { get; }
-
-        /// <summary>
-        /// License signature
-        /// </summary>
-        [DataMember(Name = "license_signature")]
-        public string Signature { get; set; }
-
-        /// <summary>
-        /// License activation state.
-        /// </summary>
-        [DataMember(Name = "license_active")]
-        public bool IsActive { get; set; }
-
-        /// <summary>
-        /// Whether the license is enabled (<code>true</code>) or not (<code>false</code>).
-        /// </summary>
-        [DataMember(Name = "license_enabled")]
-        public bool IsEnabled { get; set; }
-
-        /// <summary>
-        /// Whether the license is valid or expired.
-        /// </summary>
-        [DataMember(Name = "is_expired")]
-        public bool IsExpired { get; set; }
 
         /// <summary>
         /// Features (modules) allowed by the license.
@@ -131,21 +105,9 @@ namespace SoldeRo
         public uint TimesActivated { get; set; }
 
         /// <summary>
-        /// License validity period string (e.g. 1 month, 4 weeks, 20 days).
-        /// </summary>
-        [DataMember(Name = "validity_period")]
-        public string ValidityPeriodString { get; set; }
-
-        /// <summary>
         /// Date when License valid until. Time is set to end of the day.
         /// </summary>
         public DateTime ValidityPeriod { get; }
-
-        /// <summary>
-        /// License type - how customers can use license to activate and consume their licenses
-        /// </summary>
-        [DataMember(Name = "license_type")]
-        public string TypeString { get; set; }
 
         /// <summary>
         /// License type - how customers can use license to activate and consume their licenses
@@ -155,12 +117,6 @@ namespace SoldeRo
         // Properties related to Maintenance Period
 
         public bool EnableMaintenancePeriod { get; }
-
-        /// <summary>
-        /// License Maintenance period string (e.g. 1 month, 4 weeks, 20 days).
-        /// </summary>
-        [DataMember(Name = "maintenance_period")]
-        public string MaintenancePeriodString { get; set; }
 
         /// <summary>
         /// Date until maintenance period is valid. Time is set to end of the day.
@@ -308,22 +264,6 @@ namespace SoldeRo
 
         // Common utilities
 
-        public DateTime MaintenancePeriodLocal()
-        {
-            ValidationUtil.CheckCondition(EnableMaintenancePeriod, "Maintenance duration is switched off for this license");
-
-            return DateTimeUtil.TokenDateToZone(MaintenancePeriod);
-        }
-
-        /// <summary>
-        /// Counts as expired from the moment the local validity end is reached, not after it.
-        /// Throws for lifetime licenses, because ValidityPeriodLocal rejects them.
-        /// </summary>
-        public bool Expired()
-        {
-            return ValidityPeriodLocal() <= DateTime.Now;
-        }
-
         /// <summary>
         /// Also reports expired when maintenance is switched off; MaintenancePeriodLocal is only
         /// reached once EnableMaintenancePeriod is true, so this never throws.
@@ -331,66 +271,6 @@ namespace SoldeRo
         public bool IsMaintenancePeriodExpired()
         {
             return !(EnableMaintenancePeriod && MaintenancePeriodLocal() >= DateTime.Now);
-        }
-
-        /// <summary>
-        /// Whole days only, truncated toward zero. For example, 1 day and 23 hours left gives 1,
-        /// and 20 hours past the end gives 0. Throws for lifetime licenses.
-        /// </summary>
-        public int DaysRemaining()
-        {
-            return (ValidityPeriodLocal() - DateTime.Now).Days;
-        }
-
-        /// <summary>
-        /// Returns 0 when maintenance is disabled, so a result of 0 cannot tell "disabled" apart
-        /// from "ends today".
-        /// </summary>
-        public int MaintenanceDaysRemaining()
-        {
-            return EnableMaintenancePeriod ? (MaintenancePeriodLocal() - DateTime.Now).Days : 0;
-        }
-
-        /// <summary>
-        /// Swaps in the feature with the same code. Throws if the feature is null or its code is
-        /// not already present, so this never adds a new feature.
-        /// </summary>
-        public void ReplaceFeature(LicenseFeature feature)
-        {
-            ValidationUtil.Check(feature != null, "Feature is not defined.");
-
-            LicenseFeature CurFeature = GetFeature(feature.Code);
-            ValidationUtil.CheckCondition(CurFeature != null, $"Feature {feature.Code} not found.");
-
-            // Equality ignores Name and Metadata, so an incoming feature that differs only in
-            // those is not swapped in.
-            if (!CurFeature.Equals(feature))
-            {
-                // Remove then Add moves the replaced feature to the end of the list.
-                ProductFeatures.Remove(CurFeature);
-                ProductFeatures.Add(feature);
-            }
-        }
-
-        /// <summary>
-        /// Exact, case-sensitive match on the code; returns the first match, or null when there is
-        /// none.
-        /// </summary>
-        public LicenseFeature GetFeature(string featureCode)
-        {
-            ValidationUtil.CheckNotEmpty <string>(featureCode, $"Cannot verify feature by empty code.");
-            return ProductFeatures.Find(x => x.Code == featureCode);
-        }
-
-        /// <summary>
-        /// Lifetime licenses have no end date and throw here, and so do every caller of this
-        /// method.
-        /// </summary>
-        public DateTime ValidityPeriodLocal()
-        {
-            ValidationUtil.CheckCondition(LicenseType != LicenseType.Lifetime, "This license is lifetime.");
-
-            return DateTimeUtil.TokenDateToZone(ValidityPeriod);
         }
     }
 }

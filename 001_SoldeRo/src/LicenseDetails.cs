@@ -1,5 +1,4 @@
 using System;
-using SoldeRo.Util;
 using Newtonsoft.Json;
 using System.Runtime.Serialization;
 using System.Runtime.InteropServices;
@@ -14,7 +13,7 @@ namespace SoldeRo
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("3349F927-FAAE-331C-BD4C-9D0F9F3D7AE8")]
-    public class LicenseDetails: ILicenseDetails
+    public partial class LicenseDetails: ILicenseDetails
     {
         /// <summary>
         /// Alphanumeric license key code. Optional.
@@ -47,30 +46,11 @@ namespace SoldeRo
         public string MaintenancePeriod { get; set; }
 
         /// <summary>
-        /// Max consumption
-        /// </summary>
-        [DataMember(Name = "max_consumptions", EmitDefaultValue = false)]
-        public long MaxConsumptions { get; set; }
-
-        /// <summary>
-        /// The members below without DataMember stay out of the data contract written by
-        /// DataContract serializers.
-        /// </summary>
-        public ProductFeature[] ProductFeatures { get; set; }
-
-        public LicenseType Type { get; set; }
-
-        /// <summary>
         /// Maximum allowed activations.
+        /// Default value: 1
         /// </summary>
         [DataMember(Name = "max_activations", EmitDefaultValue = false)]
         public uint MaxActivations { get; set; }
-
-        [DataMember(Name = "is_trial", EmitDefaultValue = false)]
-        public bool IsTrial { get; set; }
-
-        [DataMember(Name = "enable_maintenance_period", EmitDefaultValue = false)]
-        public bool EnableMaintenancePeriod { get; set; }
 
         /// <summary>
         /// Purchased overages allowed
@@ -90,26 +70,16 @@ namespace SoldeRo
         [DataMember(Name = "reset_consumption", EmitDefaultValue = false)]
         public bool ResetConsumption { get; set; }
 
-        /// <summary>
-        /// Raw string form of the consumption period; ConsumptionPeriod below is the typed form and
-        /// is not written under this name.
-        /// </summary>
-        [DataMember(Name = "consumption_period", EmitDefaultValue = false)]
-        public string ConsumptionPeriodStr { get; set; }
-        public ConsumptionPeriod ConsumptionPeriod { get; set; }
-
         [DataMember(Name = "prevent_vm", EmitDefaultValue = false)]
         public bool PreventVM { get; set; }
 
         /// <summary>
         /// Cannot transfer license more than specified
+        /// A value of 0 is left out of the request like the other defaults, so zero transfers
+        /// cannot be sent explicitly.
         /// </summary>
         [DataMember(Name = "max_transfers", EmitDefaultValue = false)]
         public int MaxTransfers { get; set; }
-
-        public LicenseUser[] LicenseUsers { get; set; }
-
-        public CustomField[] CustomFields { get; set; }
 
         [DataMember(Name = "note", IsRequired = false, EmitDefaultValue = false)]
         public string Note { get; set; }
@@ -118,22 +88,9 @@ namespace SoldeRo
         public string Metadata { get; set; }
         
         /// <summary>
-        /// Only settable through SetPolicyCode, so COM clients cannot assign an empty value.
+        /// Only settable through SetPolicyCode.
         /// </summary>
         [DataMember(Name = "policy_code", IsRequired = false, EmitDefaultValue = false)]
         public string PolicyCode { get; private set; }
-
-        /// <summary>
-        /// Rejects null and empty but accepts whitespace-only values.
-        /// </summary>
-        public void SetPolicyCode(string policyCode) 
-        {
-            if (policyCode == null || policyCode == "") 
-            {
-                throw new Exception("policyCode can't be empty");
-            }
-            this.PolicyCode = policyCode;
-        }
-
     }
 }

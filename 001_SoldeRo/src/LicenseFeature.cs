@@ -1,4 +1,3 @@
-using SoldeRo.Util;
 using System;
 using System.Runtime.InteropServices;
 using Newtonsoft.Json;
@@ -26,21 +25,6 @@ namespace SoldeRo
             Consumption
         }
         #region Methods
-
-        /// <summary>
-        /// Convert string to type.
-        /// </summary>
-        /// <param name="value"></param>
-        public static Type FeatureTypeFromString(string value)
-        {
-            // Matching is case-sensitive, so "activation" maps to None.
-            return value switch
-            {
-                "ACTIVATION" => Type.Activation,
-                "CONSUMPTION" => Type.Consumption,
-                _ => Type.None,
-            };
-        }
 
         /// <summary>
         /// Compares expiry in UTC so local-zone differences do not matter. Name and Metadata are
@@ -74,53 +58,6 @@ namespace SoldeRo
         public override int GetHashCode()
         {
             return (Code + FeatureType + ExpiryDate + MaxConsumption + TotalConsumption).GetHashCode();
-        }
-
-        public override string ToString()
-        {
-#pragma warning disable CA2100 // Review SQL queries for security vulnerabilities
-
-            string v = $"Code = {Code}; Name = {Name}; Type = {FeatureType};" +
-                       $"ExpiryDate = {ExpiryDate}; " +
-                       $"MaxConsumptions = {MaxConsumption}; TotalConsumptions = {TotalConsumption}";
-#pragma warning restore CA2100 // Review SQL queries for security vulnerabilities
-            return v;
-        }
-
-        public string Code { get; }
-
-        public string Name { get; }
-
-        public Type FeatureType { get; }
-
-        public long MaxConsumption { get; }
-
-        public long TotalConsumption { get; }
-
-        /// <summary>
-        /// Compares the local expiry, which is set to the end of the day, with the local time now.
-        /// </summary>
-        public bool IsExpired()
-        {
-            return ExpiryDate <= DateTime.Now;
-        }
-
-        public DateTime ExpiryDate
-        {
-            get
-            {
-                return ExpiryDateUtc.ToLocalTime();
-            }
-        }
-        public DateTime ExpiryDateUtc
-        {
-            get
-            {
-                // Expiry is pushed to the end of its day, so a feature stays usable for the whole
-                // of its last date.
-                var inputDate = FeatureType == Type.None ? DateTimeUtil.NoDate : DateTimeUtil.AdjustToEndOfDay(ExpiryDateUtcInternal);
-                return inputDate;
-            }
         }
 
         public string Metadata { get; set; }

@@ -33,11 +33,5 @@ namespace SoldeRo
         {
             return _status.IsValid();
         }
-
-        public override string ToString()
-        {
-            // Shows the status as text, for example "isActive = True isEnabled = True ...".
-            return $"isActive = {IsActive()} isEnabled = {IsEnabled()} isExpired = {IsExpired()} isDeleted = {IsDeleted()} isValid = {IsOk()} ";
-        }
     }
 }

@@ -1,4 +1,3 @@
-using SoldeRo.Util;
 using Newtonsoft.Json;
 using System;
 using System.Runtime.Serialization;
@@ -24,6 +23,7 @@ namespace SoldeRo
             Deleted     = 0x08,
             /// <summary>
             /// The valid state needs only Active. Other bits, even Expired, do not affect IsValid.
+            /// This is an alias of Active, not a separate bit.
             /// </summary>
             [EnumMember]
             LicenseValidState = (int) (Active)
@@ -39,6 +39,9 @@ namespace SoldeRo
             return (_status & (ulong)Flags.Active) != 0;
         }
 
+        /// <summary>
+        /// Enabled is the absence of the Disabled bit, so 0 counts as enabled.
+        /// </summary>
         public bool IsEnabled()
         {
             return (_status & (ulong)Flags.Disabled) == 0;
@@ -65,43 +68,6 @@ namespace SoldeRo
         public static implicit operator ulong(LicenseStatusInternal st)
         {
             return st._status;
-        }
-
-        /// <summary>
-        /// Outside floating mode the Deleted flag changes only when the management configuration
-        /// exists and has setDeleteFlag; otherwise the call is ignored. Every other flag is always
-        /// changed.
-        /// </summary>
-        public void UpdateFlag(Flags flag, bool isSet)
-        {
-            if (!ActivationMode.IsFloating() && flag == Flags.Deleted)
-            {
-                var conf = Configuration.Management;
-                if (conf != null)
-                {
-                    if (conf.setDeleteFlag)
-                    {
-                        if (isSet)
-                        {
-                            _status |= (ulong)flag;
-                        }
-                        else
-                        {
-                            _status &= ~(ulong)flag;
-                        }
-                    }
-                }
-                return;
-            }
-
-            if (isSet)
-            {
-                _status |= (ulong)flag;
-            }
-            else
-            {
-                _status &= ~(ulong)flag;
-            }
         }
 
         public bool Equal(ulong value)

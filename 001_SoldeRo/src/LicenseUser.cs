@@ -12,7 +12,7 @@ namespace SoldeRo
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("3611F48A-4A0D-4C74-A2B7-D2FE88763630")]
 
-    public class LicenseUser : ILicenseUser
+    public partial class LicenseUser : ILicenseUser
     {
         /// <summary>
         /// Unique code provided by the system to the user.
@@ -94,8 +94,6 @@ namespace SoldeRo
         /// Only the library can set this; it is taken from the API response.
         /// </summary>
         public string InitialPassword { get; internal set; } = "";
-
-        public string Password { get; set; } = "";
 
         public bool IsInitialPassword { get; internal set; } = false;
     }

@@ -13,6 +13,9 @@ namespace SoldeRo
    public  class ListCustomFieldsRequestDto: BaseListDto
    {
       /// <summary> Filter by license ID </summary>
+      /// <remarks>
+      /// This member has no EmitDefaultValue = false, so a zero license is still sent.
+      /// </remarks>
       [DataMember(Name="license")]
       public ulong License { get; set; }
    }

@@ -9,6 +9,8 @@ namespace SoldeRo
    /// <summary>
    /// Filters for listing customers. The __icontains, __startswith and __exact suffixes are part of
    /// the wire key names the service matches on. Unset filters are omitted.
+   /// Each filter is sent only when set; null strings and a zero license are omitted, so an unset
+   /// request filters on nothing beyond the base list fields.
    /// </summary>
    [DataContract]
    public  class ListCustomersRequestDto: BaseListDto
@@ -19,6 +21,10 @@ namespace SoldeRo
       [DataMember(Name="license",IsRequired=false,EmitDefaultValue= false)]
       public ulong License { get; set; }
 
+      /// <summary>
+      /// The value is passed through as one string, so several labels must already be joined in
+      /// the form the service expects.
+      /// </summary>
       [DataMember(Name="label__in",IsRequired=false,EmitDefaultValue= false)]
       public string LabelIn { get; set; }
 

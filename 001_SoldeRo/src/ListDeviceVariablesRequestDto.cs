@@ -14,6 +14,10 @@ namespace SoldeRo
    public  class ListDeviceVariablesRequestDto
    {
       /// <summary> Number of Variables to return </summary>
+      /// <remarks>
+      /// Zero limit or offset is omitted, so the first page cannot be asked for with an explicit
+      /// offset of 0.
+      /// </remarks>
       [DataMember(Name="limit",IsRequired=false,EmitDefaultValue= false)]
       public int Limit { get; set; }
 
@@ -22,6 +26,9 @@ namespace SoldeRo
       public int Offset { get; set; }
 
       /// <summary> Filter Variables by Device ID </summary>
+      /// <remarks>
+      /// A zero device id is omitted, so the request then carries no device filter.
+      /// </remarks>
       [DataMember(Name="device",IsRequired=false,EmitDefaultValue= false)]
       public ulong Device { get; set; }
    }

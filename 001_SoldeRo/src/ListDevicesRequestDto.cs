@@ -30,11 +30,15 @@ namespace SoldeRo
       /// </summary>
       private OrderDevicesBy _orderBy;
 
+      /// <summary>
+      /// The setter discards its value, so a deserialized order_by is lost; only Order drives
+      /// what is sent, and a null Order leaves the field out.
+      /// </summary>
       //
       // Summary:
       //     Property exists only for serialization.
       [DataMember(Name = "order_by", IsRequired = false, EmitDefaultValue = false)]
-      public string OrderByString => this._orderBy?.Value;
+      public string OrderByString { get => Order?.Value; private set {/*IGNORED*/} }
 
       //
       // Summary:

@@ -5,6 +5,8 @@ namespace SoldeRo
     /// <summary>
     /// Filter and sort request for listing licenses. With EmitDefaultValue false on a member, a
     /// null value is left out of the serialized request, so unset filters are simply absent.
+    /// Wire names here differ from the filters on the request type; for example the sort key is
+    /// "customer__email" while the filter is "customer_email".
     /// </summary>
     [DataContract]
     public class ListLicensesRequestDto : BaseListDto
@@ -12,12 +14,11 @@ namespace SoldeRo
         /// <summary>
         /// Serialized form of Order. Only the getter exists, and DataContractSerializer needs a
         /// setter to read the member back, so this contract is for writing only.
+        /// The setter ignores its value, so only Order decides what is sent; when Order is null the
+        /// field is omitted.
         /// </summary>
         [DataMember (Name = "order_by", IsRequired = false, EmitDefaultValue = false)]
-        public string OrderByString
-        {
-            get { return this.Order != null ? this.Order.Value : null; }
-        }
+        public string OrderByString { get => Order?.Value; private set {/*IGNORED*/} }
 
         /// <summary>
         /// Not a DataMember itself, so it reaches the request only through OrderByString. A null
@@ -27,6 +28,7 @@ namespace SoldeRo
 
         /// <summary>
         /// A single nullable ulong, so this sends one id under an "__in" name.
+        /// Despite the "__in" name, this holds one nullable id and cannot carry a list.
         /// </summary>
         [DataMember(Name = "id__in", IsRequired = false, EmitDefaultValue = false)]
         public ulong? IdIn { get; set; }
@@ -88,6 +90,8 @@ namespace SoldeRo
         /// <summary>
         /// Unlike the other members, this has the defaults IsRequired false and EmitDefaultValue
         /// true, so a null value is still written as an explicit null.
+        /// This member lacks EmitDefaultValue = false, so a null code is still written to the
+        /// payload.
         /// </summary>
         [DataMember(Name = "customer__account__code")]
         public string CustomerAccountCode { get; set; }
@@ -101,12 +105,14 @@ namespace SoldeRo
         /// <summary>
         /// Nullable so that false can be sent. Null leaves the member out, while false is written
         /// because it differs from the null default.
+        /// As a nullable bool, false is still sent; only null omits the filter.
         /// </summary>
         [DataMember(Name = "license_key__isnull", IsRequired = false, EmitDefaultValue = false)]
         public bool? LicenseKeyIsNull { get; set; }
 
         /// <summary>
         /// Null means no filter on floating licenses; true and false are both sent.
+        /// Null omits the filter, while true and false are both sent.
         /// </summary>
         [DataMember(Name = "is_any_floating", IsRequired = false, EmitDefaultValue = false)]
         public bool? IsAnyFloating { get; set; }

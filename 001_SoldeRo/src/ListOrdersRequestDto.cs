@@ -3,51 +3,9 @@ using System.Runtime.Serialization;
 
 namespace SoldeRo
 {
-    /// <summary>
-    /// Sort key for order lists. Each static property builds a new instance, and Value can only be
-    /// set inside this class, so keys come only from this list.
-    /// </summary>
-    public class OrderOrdersBy
-    {
-        public string Value { get; private set; }
-
-        /// <summary>
-        /// Puts "-" in front of the key, so StoreId.Descending gives "-store_id". Calling
-        /// Descending twice gives "--store_id" and does not switch back to ascending.
-        /// </summary>
-        public OrderOrdersBy Descending
-        {
-            get { return new OrderOrdersBy { Value = "-" + this.Value }; }
-        }
-
-        public static OrderOrdersBy StoreId { get { return new OrderOrdersBy { Value = "store_id" }; } }
-        public static OrderOrdersBy CreatedAt { get { return new OrderOrdersBy { Value = "created_at" }; } }
-        public static OrderOrdersBy UpdatedAt { get { return new OrderOrdersBy { Value = "updated_at" }; } }
-        public static OrderOrdersBy Type { get { return new OrderOrdersBy { Value = "type" }; } }
-        public static OrderOrdersBy Company { get { return new OrderOrdersBy { Value = "company" }; } }
-        public static OrderOrdersBy CustomerEmail { get { return new OrderOrdersBy { Value = "customer_email" }; } }
-        public static OrderOrdersBy CustomerFirstName { get { return new OrderOrdersBy { Value = "customer_first_name" }; } }
-        public static OrderOrdersBy CustomerLastName { get { return new OrderOrdersBy { Value = "customer_last_name" }; } }
-        public static OrderOrdersBy CustomerCompanyName { get { return new OrderOrdersBy { Value = "customer_company_name" }; } }
-        public static OrderOrdersBy CustomerCompany { get { return new OrderOrdersBy { Value = "customer_company" }; } }
-        public static OrderOrdersBy CustomerReference { get { return new OrderOrdersBy { Value = "customer_reference" }; } }
-    }
-
     [DataContract]
-    public class ListOrdersRequestDto : BaseListDto
+    public partial class ListOrdersRequestDto : BaseListDto
     {
-        /// <summary>
-        /// Serialized from Order; a null Order leaves "order_by" out. With no setter, this member
-        /// is only written, never read back.
-        /// </summary>
-        [DataMember(Name = "order_by", IsRequired = false, EmitDefaultValue = false)]
-        public string OrderByString
-        {
-            get { return this.Order != null ? this.Order.Value : null; }
-        }
-
-        public OrderOrdersBy Order { get; set; }
-
         [DataMember(Name = "company", IsRequired = false, EmitDefaultValue = false)]
         public string Company { get; set; }
 
@@ -60,6 +18,8 @@ namespace SoldeRo
         /// <summary>
         /// Note the double underscore in "customer__email", which differs from "customer_email"
         /// used by the other email filters.
+        /// Here "customer__email" has a double underscore while the neighboring filters use
+        /// "customer_email"; the names are sent verbatim.
         /// </summary>
         [DataMember(Name = "customer__email__startswith", IsRequired = false, EmitDefaultValue = false)]
         public  string CustomerEmailStartsWith { get; set; }
@@ -81,6 +41,7 @@ namespace SoldeRo
 
         /// <summary>
         /// The property is named ClientOrderId, but the wire name is "store_id".
+        /// The ClientOrderId properties map to the "store_id" field family, despite their names.
         /// </summary>
         [DataMember(Name = "store_id", IsRequired = false, EmitDefaultValue = false)]
         public string ClientOrderId { get; set; }
@@ -93,6 +54,8 @@ namespace SoldeRo
 
         /// <summary>
         /// The wire name ends in "__in", but the value is a single string passed as is.
+        /// Sent as one string under "customer_label__in"; any joining of several labels is up to
+        /// the caller.
         /// </summary>
         [DataMember(Name = "customer_label__in", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerLabel { get; set; }

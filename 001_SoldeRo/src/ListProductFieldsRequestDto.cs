@@ -13,6 +13,9 @@ namespace SoldeRo
    public  class ListProductFieldsRequestDto: BaseListDto
    {
       /// <summary> Filter by product ID </summary>
+      /// <remarks>
+      /// This member has no EmitDefaultValue = false, so a zero product is still sent.
+      /// </remarks>
       [DataMember(Name="product")]
       public ulong Product { get; set; }
    }

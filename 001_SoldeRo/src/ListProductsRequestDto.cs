@@ -22,20 +22,19 @@ namespace SoldeRo
 	public class ListProductsRequestDto : BaseListDto
 	{
         /// <summary>
+        /// The setter ignores input; with no Order set, order_by is left out.
         /// Written from Order and left out when Order is null. With no setter, it is never read
         /// back.
         /// </summary>
         [DataMember(Name = "order_by", IsRequired = false, EmitDefaultValue = false)]
-        public string OrderByString
-        {
-            get { return this.Order != null ? this.Order.Value : null; }
-        }
+        public string OrderByString { get => Order?.Value; private set {/*IGNORED*/} }
 
 		public OrderProductsBy Order { get; set; }
 
 		/// <summary>
 		/// Nullable so that false, meaning non-archived products, can be sent; null means no
 		/// filter.
+		/// Null omits the filter, while false is still sent to ask for non-archived products.
 		/// </summary>
 		[DataMember (Name = "is_archived", IsRequired = false, EmitDefaultValue = false)]
 		public bool? IsArchived { get; set; }

@@ -17,6 +17,8 @@ namespace SoldeRo
         /// <summary>
         /// Maps to "managing_orders__isnull", so true selects users with no managing orders,
         /// despite the property name.
+        /// The null-check sense of "__isnull" is sent as given: true asks for users whose
+        /// managing_orders is null.
         /// </summary>
         [DataMember(Name = "managing_orders__isnull", IsRequired = false, EmitDefaultValue = false)]
         public bool? ManagingOrders { get; set; }

@@ -12,7 +12,7 @@ namespace SoldeRo
     [Guid("7E8CCAE7-B3AD-37B6-BB2C-31E377BE8071")]
     [ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class OrderDetails : IOrderDetails
+    public partial class OrderDetails : IOrderDetails
     {
         /// <summary>
         /// Order ID. For example, "SS13-34344983"

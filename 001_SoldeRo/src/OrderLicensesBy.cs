@@ -3,6 +3,8 @@ namespace SoldeRo
    /// <summary>
    /// Sort key for license lists. Names with "__" sort by a field of the related customer.
    /// Instances come only from the static members.
+   /// Ordering keys for license lists; names with a double underscore reach into a related
+   /// customer record.
    /// </summary>
    public class OrderLicensesBy
    {
@@ -17,12 +19,16 @@ namespace SoldeRo
 	   /// <summary>
 	   /// Each access builds a new instance prefixed with "-". For example,
 	   /// CreatedAt.Descending.Value is "-created_at". Calling it twice gives "--created_at".
+	   /// Value is changed in place and not guarded, so reading Descending twice gives a double
+	   /// "-" prefix.
 	   /// </summary>
 	   public OrderLicensesBy Descending { get => new OrderLicensesBy($"-{this.Value}"); }
 
       /// <summary>
       /// Every static property returns a new instance on each access, so two keys with the same
       /// Value are distinct objects and compare by reference as unequal.
+      /// Each read returns a new instance, so calling Descending on one never affects a later
+      /// read of the same key.
       /// </summary>
       public static OrderLicensesBy Id => new OrderLicensesBy("id");
 

@@ -14,7 +14,7 @@ namespace SoldeRo
     [Guid("A9D031C5-E976-3D0D-A4A0-649EF16AE80C")]
     [ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class Product : IProduct
+    public partial class Product : IProduct
     {
         /// <summary>
         /// ID of the product.
@@ -23,7 +23,7 @@ namespace SoldeRo
         /// <summary>
         /// Name of the product.
         /// </summary>
-        [DataMember(Name = "product_name")]
+        [DataMember(Name="product_name")]
         public string ProductName { get; }
         /// <summary>
         /// Shortcode of the product.

@@ -12,25 +12,25 @@ namespace SoldeRo
     [Guid("4D614CC9-B1F4-3849-9B8F-A4432990EF95")]
     [ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class ProductDetails : IProductDetails
+    public partial class ProductDetails : IProductDetails
     {
         /// <summary>
         /// Display name of the product. ProductCode below is the identifier assigned by the user.
         /// </summary>
-        public string ProductName { get; }
+        public string ProductName { get; private set; }
         /// <summary>
         /// Unique id of the product. Assigned by the user.
         /// </summary>
-        public string ProductCode { get; }
+        public string ProductCode { get; private set; }
         /// <summary>
         /// Set True if the trial license can be acquired.
         /// </summary>
-        public bool IsTrialAllowed { get; }
+        public bool IsTrialAllowed { get; private set; }
         /// <summary>
         /// Trial period of the product in days. 
         /// Not available if attribute is_trial_allowed is set to false.
         /// </summary>
-        public uint TrialPeriod { get; }
+        public UInt32 TrialPeriod { get; private set; }
         /// <summary>
         /// A string representing lock type of the license. Possible values are:
         /// "devicebased" - locking to a specific machine using hardware fingerprint.
@@ -43,6 +43,6 @@ namespace SoldeRo
         /// of restricting the time; therefore, each time you use a feature, 
         /// a number gets deducted from the total feature amount.
         /// </summary>
-        public AuthorizationMethod AuthorizationType { get; }
+        public AuthorizationMethod AuthorizationType { get; private set; }
     }
 }

@@ -11,7 +11,7 @@ namespace SoldeRo
     [ComVisible(true)]
     [Guid("D6EED0F6-1E63-404D-98D7-9BD7E9ED01E6"), ClassInterface(ClassInterfaceType.None)]
     [Serializable]
-    public class ProductFeature : IProductFeature
+    public partial class ProductFeature : IProductFeature
     {
         /// <summary>Code of the feature</summary>
         public string Code { get; set; }
@@ -73,7 +73,7 @@ namespace SoldeRo
         public int FLoatingUsers { get; set; }
 
         /// <summary>The product feature's id</summary>
-        public uint Id { get; set; }
+        public UInt32 Id { get; set; }
 
         /// <summary>Identifies the time of creation</summary>
         public DateTime CreatedAt { get; set; }

@@ -6,6 +6,8 @@ namespace SoldeRo
     /// Partial update of a license. Only members that differ from their default are sent. For the
     /// non-nullable numbers this means 0 is never sent, so a limit cannot be set to zero through
     /// this object.
+    /// Numeric members drop out at zero, so this update cannot set a count such as MaxActivations
+    /// or TrialDays to zero.
     /// </summary>
     [DataContract]
     public class UpdateLicenseRequestDto
@@ -19,6 +21,7 @@ namespace SoldeRo
         /// <summary>
         /// Nullable so that false can be sent to turn overages off; null leaves the setting out of
         /// the request.
+        /// Nullable flags let false be sent as a real change, while null leaves the value out.
         /// </summary>
         [DataMember(Name = "allow_overages", IsRequired = false, EmitDefaultValue = false)]
         public bool? AllowOverages { get; set; }
@@ -74,30 +77,16 @@ namespace SoldeRo
 
         /// <summary>
         /// A null array is left out. An empty array is not null, so it is written as an empty list.
+        /// A null array is omitted; an empty array is not a default value and is still sent.
         /// </summary>
         [DataMember(Name = "product_features", IsRequired = false, EmitDefaultValue = false)]
         public AddLicenseProductFeatureDto[] ProductFeatures { get; set; }
 
         [DataMember(Name = "metadata", IsRequired = false, EmitDefaultValue = false)]
         public string Metadata { get; set; }
-    }
 
-    /// <summary>
-    /// Per-feature limits sent within a license update.
-    /// </summary>
-    [DataContract]
-    public class AddLicenseProductFeatureDto
-    {
-        [DataMember(Name = "product_feature", IsRequired = false, EmitDefaultValue = false)]
-        public string ProductFeature { get; set; }
-
-        /// <summary>
-        /// Left out when 0.
-        /// </summary>
-        [DataMember(Name = "max_consumption", IsRequired = false, EmitDefaultValue = false)]
-        public long MaxConsumption { get; set; }
-
-        [DataMember(Name = "total_consumptions", IsRequired = false, EmitDefaultValue = false)]
-        public long TotalConsumptions { get; set; }
+        // Need to have this to emit metadata when it's null
+        [DataMember(Name = "include_metadata_string", EmitDefaultValue = false)]
+        internal bool IncludeMetadataString { get; set; } = true;
     }
 }

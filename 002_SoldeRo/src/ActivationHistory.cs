@@ -4,7 +4,10 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    #region COM-Visible Activation History
+
     /// <summary>
+    /// Represents activation history record
     /// COM-visible read-only view of one activation history entry; properties are only filled by
     /// the internal constructor, so the public one leaves them at their defaults.
     /// </summary>
@@ -31,10 +34,31 @@ namespace SoldeRo
             this.License = dto.License;
         }
 
+        /// <summary>
+        /// Unique ID
+        /// </summary>
         public ulong Id { get; }
+
+        /// <summary>
+        /// Action type
+        /// </summary>
         public string Action { get; }
+
+        /// <summary>
+        /// Log creation time
+        /// </summary>
         public DateTime Time { get; }
+
+        /// <summary>
+        /// License IID
+        /// </summary>
         public ulong License { get; }
+
+        /// <summary>
+        /// Device information
+        /// </summary>
         public Device Device { get; }
     }
+
+    #endregion
 }

@@ -1,4 +1,5 @@
 using SoldeRo.Dto;
+using SoldeRo.Http;
 using System;
 using System.Collections.Generic;
 
@@ -6,6 +7,21 @@ namespace SoldeRo
 {
     internal partial class ApiV4Client
     {
+        private readonly BaseClient _client;
+
+        internal ApiV4Client(BaseClient client)
+        {
+            _client = client;
+        }
+
+        /// <summary>
+        /// Reads one page through the HTTP client; the reply keeps the server's total count.
+        /// </summary>
+        private PagedResponse Get(string url)
+        {
+            return _client.GetPaged(url);
+        }
+
         /// <summary>
         /// Fetches one product attached to an order; both path segments are escaped before being
         /// placed in the URL.

@@ -2,6 +2,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// Authorization mode enumeration.
+    /// Invalid is the default value zero, so an unset field reads as Invalid.
     /// </summary>
     public enum AuthorizationMethod
     {

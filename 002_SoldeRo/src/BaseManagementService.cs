@@ -7,7 +7,7 @@ namespace SoldeRo
     /// Holds the web API client shared by the management services, plus the configuration it was
     /// built from.
     /// </summary>
-    internal class BaseManagementService
+    internal partial class BaseManagementService
     {
         protected IWebApiClient _webApiClient;
         protected ManagementConfiguration _configuration;

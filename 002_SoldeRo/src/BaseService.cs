@@ -4,11 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
-    [Serializable]
-    public abstract class BaseService : IService
+    public abstract partial class BaseService : IService
     {
         internal ManagementServiceInternal _managementService;
         internal LogFileRepository _logRepository;
@@ -35,6 +31,8 @@ namespace SoldeRo
         /// <summary>
         /// Reports false on any failure, including not being initialized, unless throwExceptions
         /// asks for the original exception to be rethrown.
+        /// With the default argument a failed probe returns false instead of throwing; pass true to get
+        /// the wrapped SoldeRoException.
         /// </summary>
         public bool IsOnline(bool throwExceptions = false)
         {

@@ -2,6 +2,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// Consumption period enumeration.
+    /// None is last, so it is 4 rather than 0; the default value of this enum is Daily, not None.
     /// </summary>
     public enum ConsumptionPeriod
     {

@@ -4,6 +4,11 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
+    #region COM-Visible Custom field
+
+    /// <summary>
+    /// Represents custom field
+    /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("A9D031C5-E976-3D0D-A4A0-649EF16AE80C")]
@@ -37,12 +42,30 @@ namespace SoldeRo
             DataType = customField.ValueType;
         }
 
+        /// <summary>
+        /// Is used for getting or setting the name assigned to the custom field
+        /// </summary>
         public string Name { get; }
+
+        /// <summary>
+        /// The value for the custom field
+        /// </summary>
         public string Value { get; }
+
+        /// <summary>
+        /// Custom field ID
+        /// </summary>
         public uint Id { get; }
 
+        /// <summary>
+        /// Custom field data type
+        /// </summary>
         public string DataType { get; }
 
+        /// <summary>
+        /// Custom field description
+        /// </summary>
         public string Description { get; }
     }
+    #endregion
 }

@@ -4,11 +4,7 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("B6447F7F-0AB1-4C33-87DD-F58B6B0F3715")]
-    [Serializable]
-    public class CustomerLabel : ICustomerLabel
+    public partial class CustomerLabel : ICustomerLabel
     {
         public CustomerLabel()
         {
@@ -33,15 +29,5 @@ namespace SoldeRo
             LabelId = dto.LabelId ?? dto.Id;
             Company = dto.Company;
         }
-
-        public string Name { get; set; }
-
-        public uint ID { get; }
-
-        public uint LabelId { get; }
-
-        public string Color { get; set; }
-
-        public uint? Company { get; }
     }
 }

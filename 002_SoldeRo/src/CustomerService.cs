@@ -5,6 +5,11 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    #region COM-Visible Customer Service
+
+    /// <summary>
+    /// Management service for customer
+    /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
@@ -14,11 +19,21 @@ namespace SoldeRo
         internal CustomerService() { }
 
         /// <summary>
+        /// Retrieves list of customers
         /// Returns null rather than an empty array when Count is 0; Count is the value the server
         /// reports.
         /// </summary>
+        /// <param name="dto"> ListCustomersRequestDto </param>
+        /// <param name="count"> out argument, total number of customers </param>
         public Customer[] ListCustomers(ListCustomersRequestDto dto, out uint Count)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // Every public call below checks initialization first, so a service whose Initialize
+            // probe failed throws NOT_INITIALIZED before any request is sent.
+            // Count sets both the array size and the loop bound, so the returned array always has
+            // exactly Count entries.
+            // Library exceptions pass through as they are; any other failure, such as malformed
+            // JSON, is wrapped below.
             var ret = _managementService.ListCustomers(dto, out Count);
             // Only Count decides what is returned, so the result can hold fewer items than Count
             // when results are paged.
@@ -37,8 +52,11 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Retrieves list of customer labels
         /// Null when Count is 0, as with ListCustomers.
         /// </summary>
+        /// <param name="dto"> BaseListDto </param>
+        /// <param name="count"> out argument, total number of labels </param>
         public CustomerLabel[] ListCustomerLabels(BaseListDto dto, out uint Count)
         {
             var ret = _managementService.ListCustomerLabels(dto, out Count);
@@ -57,8 +75,11 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Retrieves list of customer accounts
         /// Null when Count is 0, as with ListCustomers.
         /// </summary>
+        /// <param name="dto"> BaseListDto </param>
+        /// <param name="count"> out argument, total number of accounts </param>
         public CustomerAccount[] ListCustomerAccounts(BaseListDto dto, out uint Count)
         {
             var ret = _managementService.ListCustomerAccounts(dto, out Count);
@@ -77,11 +98,17 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Creates new customer account
         /// Returns a new object built from the reply; the account passed in is not updated. Null
         /// when the reply is empty.
         /// </summary>
+        /// <param name="account"> CustomerAccount</param>
+        /// <returns> CustomerAccount </returns>
         public CustomerAccount CreateCustomerAccount(CustomerAccount account)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // The public object is unwrapped into the service type before sending, and the reply
+            // is wrapped back into a new object.
             var ret = _managementService.CreateCustomerAccount(account);
             if (ret != null)
             {
@@ -92,8 +119,11 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Edits customer label
         /// Null when the server reply is empty.
         /// </summary>
+        /// <param name="label"> CustomerLabel </param>
+        /// <returns> CustomerLabel </returns>
         public CustomerLabel EditCustomerLabel(CustomerLabel label)
         {
             var ret = _managementService.UpdateCustomerLabel(label);
@@ -105,6 +135,11 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Edits customer account
+        /// </summary>
+        /// <param name="account"> CustomerAccount </param>
+        /// <returns> CustomerAccount </returns>
         public CustomerAccount EditCustomerAccount(CustomerAccount account)
         {
             var ret = _managementService.UpdateCustomerAccount(account);
@@ -116,6 +151,11 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Creates new customer label
+        /// </summary>
+        /// <param name="label"> CustomerLabel </param>
+        /// <returns> CustomerLabel </returns>
         public CustomerLabel CreateCustomerLabel(CustomerLabel label)
         {
             var ret = _managementService.CreateCustomerLabel(label);
@@ -128,8 +168,11 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Edits customer
         /// Returns a fresh copy from the reply and leaves the argument as it was.
         /// </summary>
+        /// <param name="customer"> Customer </param>
+        /// <returns> Customer </returns>
         public Customer EditCustomer(Customer customer)
         {
             var ret = _managementService.UpdateCustomer(customer);
@@ -141,21 +184,40 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Deletes customer label
+        /// </summary>
+        /// <param name="label"> CustomerLabel </param>
         public void DeleteCustomerLabel(CustomerLabel label)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // Unlike the other methods, this one neither checks initialization nor wraps foreign
+            // exceptions.
+            // Any status other than 200 is reported as UNABLE_TO_CONNECT, even when the server was
+            // reached.
             _managementService.DeleteCustomerLabel(label);
         }
 
+        /// <summary>
+        /// Deletes customer account
+        /// </summary>
+        /// <param name="account"> CustomerAccount </param>
         public void DeleteCustomerAccount(CustomerAccount account)
         {
             _managementService.DeleteCustomerAccount(account);
         }
 
         /// <summary>
+        /// Adds label to a customer
         /// Only ids are sent, so neither the label nor the customer has to be loaded first.
         /// </summary>
+        /// <param name="labelId"> Label ID </param>
+        /// <param name="customerId"> Customer ID </param>
         public void AddLabelToCustomer(uint labelId, ulong customerId)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // The anonymous type's property names become the payload keys, so renaming them
+            // changes what the server receives.
             var dto = new AddCustomerLabelDto
             {
                 Customer = customerId,
@@ -165,13 +227,24 @@ namespace SoldeRo
             _managementService.AddLabelToCustomer(dto);
         }
 
+        /// <summary>
+        /// Removes label from a customer
+        /// </summary>
+        /// <param name="label"> CustomerLabel </param>
         public void RemoveLabelFromCustomer(CustomerLabel label)
         {
             _managementService.RemoveCustomerLabel(label);
         }
 
+        /// <summary>
+        /// Creates new license customer
+        /// </summary>
+        /// <param name="dto"> CreateCustomerDto </param>
         public Customer CreateCustomer(CreateCustomerDto dto)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // This check accepts any status up to and including 200 and rejects anything above it,
+            // so 201 Created counts as a failure.
             var ret = _managementService.CreateCustomer(dto);
             if (ret != null)
             {
@@ -181,19 +254,30 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Deletes customer
+        /// </summary>
+        /// <param name="customerId"> Customer ID </param>
         public string DeleteCustomer(ulong customerId)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // The status code is read but not checked; the server's message is returned as it is.
             return _managementService.DeleteCustomer(customerId);
         }
 
         /// <summary>
+        /// Merges customers
         /// customerToMergeId goes in the request body, and customerId is passed on its own as the
         /// target.
         /// </summary>
+        /// <param name="customerId"> Customer ID </param>
+        /// <param name="customerToMergeId"> Customer to merge ID </param>
         public string MergeCustomers(ulong customerId, ulong customerToMergeId)
         {
             var dto = new MergeCustomersDto(customerToMergeId);
             return _managementService.MergeCustomers(customerId, dto);
         }
     }
+
+    #endregion
 }

@@ -5,11 +5,7 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("D6EED0F6-1E63-404D-98D7-9BD7E9ED01E6")]
-    [Serializable]
-    public class Device : IDevice
+    public partial class Device : IDevice
     {
         public Device(){}
         
@@ -72,53 +68,5 @@ namespace SoldeRo
             }
             License.LicenseUsers = lUsers.ToArray();
         }
-
-        public ulong Id { get; }
-
-        public DeviceVariable[] DeviceVariables { get; }
-
-        public DateTime CreatedAt { get; }
-
-        public DateTime UpdatedAt { get; }
-
-        public string HardwareId { get; }
-
-        public DateTime TimeActivated { get; }
-
-        public DateTime TimeDeactivated { get; }
-
-        public DateTime ValidityPeriod { get; }
-
-        public bool DeviceActive { get; }
-
-        public string Type { get; }
-
-        public string OS { get; }
-
-        public string SdkBuildVersion { get; }
-
-        public DateTime LastCheck { get; }
-
-        public string AppVer { get; }
-
-        public string Hostname { get; }
-
-        public string Ip { get; }
-
-        public string ExternalIp { get; }
-
-        public string MacAddress { get; }
-
-        public bool IsVm { get; }
-
-        public string VmInfo { get; }
-
-        public DateTime FloatingLastSeen { get; }
-
-        public bool FloatingInUse { get; }
-
-        public bool Blacklisted { get; }
-
-        public DeviceLicense License { get; }
     }
 }

@@ -5,6 +5,11 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    #region COM-Visible Device Service
+
+    /// <summary>
+    /// Management service for devices
+    /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
     [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
@@ -12,9 +17,12 @@ namespace SoldeRo
     public class DeviceService : BaseService, IDeviceService
     {
         /// <summary>
+        /// Retrieves list of devices
         /// Null when Count is 0; the items come from the reply even if Count differs from how many
         /// there are.
         /// </summary>
+        /// <param name="dto"> ListDevicesRequestDto </param>
+        /// <param name="count"> out argument, total number of devices </param>
         public Device[] ListDevices(ListDevicesRequestDto dto, out uint Count)
         {
             var ret = _managementService.ListDevices(dto, out Count);
@@ -34,8 +42,11 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Retrieves list of device variables
         /// Copies the same fields as Device does for its variables; null when count is 0.
         /// </summary>
+        /// <param name="dto"> ListDeviceVariablesRequestDto </param>
+        /// <param name="count"> out argument, total number of variables </param>
         public DeviceVariable[] ListDeviceVariables(ListDeviceVariablesRequestDto dto, out uint count)
         {
             var ret = _managementService.ListDeviceVariables(dto, out count);
@@ -61,30 +72,53 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Reset device
+        /// </summary>
+        /// <param name="deviceId"> Device ID </param>
         public string ResetDevice(ulong deviceId)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // Reset, borrow and blacklist send the device ID wrapped in the same ID object.
             return _managementService.ResetDevice(deviceId);
         }
 
         /// <summary>
+        /// Borrow device
         /// A null borrowUntil is passed through as is; the return value is the date the service
         /// reports.
         /// </summary>
+        /// <param name="deviceId"> Device ID </param>
+        /// <param name="borrowUntil"> Borrow exact time in UTC </param>
         public System.DateTime BorrowDevice(ulong deviceId, System.DateTime? borrowUntil = null)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // When borrowUntil is null the server picks the end time; only a value given here is
+            // sent as borrow_until.
+            // The response is parsed as a date with the current culture; text that does not parse
+            // ends up as a wrapped SoldeRoException.
             return _managementService.BorrowDevice(deviceId, borrowUntil);
         }
 
+        /// <summary>
+        /// Blacklist device
+        /// </summary>
+        /// <param name="deviceId"> Device ID </param>
         public string BlacklistDevice(ulong deviceId)
         {
             return _managementService.BlacklistDevice(deviceId);
         }
 
         /// <summary>
+        /// Create device variable
         /// Reads the reply without a null check, so an empty reply fails here.
         /// </summary>
+        /// <param name="dto"> CreateDeviceVariableDto </param>
         public DeviceVariable CreateDeviceVariable(CreateDeviceVariableDto dto)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // Creation succeeds only on 201 Created; update and delete expect 200 OK instead.
+            // The result is built from the OK message JSON instead of the HTTP response body.
             var dVariableDto = _managementService.CreateDeviceVariable(dto);
 
             return new DeviceVariable
@@ -98,10 +132,15 @@ namespace SoldeRo
         }
 
         /// <summary>
+        /// Update device variable
         /// variableId picks the variable to change, and the DTO carries the new content.
         /// </summary>
+        /// <param name="dto"> CreateDeviceVariableDto </param>
+        /// <param name="variableId"> Variable ID </param>
         public DeviceVariable UpdateDeviceVariable(CreateDeviceVariableDto dto, uint variableId)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // This overload passes the variable ID separately from the dto.
             var dVariableDto = _managementService.UpdateDeviceVariable(dto, variableId);
 
             return new DeviceVariable
@@ -114,9 +153,18 @@ namespace SoldeRo
             };
         }
 
+        /// <summary>
+        /// Delete device variable
+        /// </summary>
+        /// <param name="variableId"> Device variable ID </param>
         public string DeleteDeviceVariable(uint variableId)
         {
+            // Notes of the former implementation, which went with its Call/Service layer:
+            // On success the returned text comes from the OK message code, not from the server's
+            // reply.
             return _managementService.DeleteDeviceVariable(variableId);
         }
     }
+
+    #endregion
 }

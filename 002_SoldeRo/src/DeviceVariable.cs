@@ -3,11 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("90C36DA6-B31B-489B-ADC7-3853BF84AFEB")]
-    [Serializable]
-    public class DeviceVariable : IDeviceVariable
+    public partial class DeviceVariable : IDeviceVariable
     {
         public DeviceVariable()
         {
@@ -21,10 +17,5 @@ namespace SoldeRo
             Variable = name;
             Value = value;
         }
-        public uint ID { get; set; }
-        public DateTime CreatedAt { get; set; }
-        public string Variable { get; set; }
-        public string Value { get; set; }
-        public ulong Device { get; set; }
     }
 }

@@ -4,6 +4,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// Activation history interface.
+    /// Fixed GUID keeps the COM identity stable; do not change it.
     /// </summary>
     [Guid("8CAA9865-EB60-4326-A7E8-56274FECB2AE")]
     public interface IActivationHistory

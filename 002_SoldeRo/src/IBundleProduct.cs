@@ -4,6 +4,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// Bundled product interface.
+    /// Fixed COM GUID; keep it unchanged for COM clients.
     /// </summary>
     [Guid("7EF534A8-7495-4137-A40B-12512E93BA02")]
     public interface IBundleProduct

@@ -5,6 +5,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// Customer interface.
+    /// Fixed COM GUID. Counts, ids and labels are read-only; contact details are settable.
     /// </summary>
     [Guid("C912299C-BFE2-4505-885F-003EFB031FD8")]
     public interface ICustomer
@@ -75,6 +76,7 @@ namespace SoldeRo
 
         /// <summary>
         /// Assigned customer label names.
+        /// Label names combined into one string, alongside the separate Labels and LabelIds.
         /// </summary>
         string AllLabelNames { get; }
 

@@ -9,18 +9,8 @@ namespace SoldeRo
     /// License interface.
     /// </summary>
     [Guid("749D2B1E-195F-4C52-85E1-835002C0B84D")]
-    public interface ILicense
+    public partial interface ILicense
     {
-        /// <summary>
-        /// Database id.
-        /// </summary>
-        ulong Id { get; }
-
-        /// <summary>
-        /// License status.
-        /// </summary>
-        LicenseStatus Status { get; }
-
         /// <summary>
         /// Product.
         /// </summary>
@@ -197,20 +187,10 @@ namespace SoldeRo
         string LastActivationDevice { get; }
 
         /// <summary>
-        /// Number of devices which currently using this license.
-        /// </summary>
-        uint FloatingInUseDevices { get; }
-
-        /// <summary>
         /// Custom fields assigned to this license.
         /// </summary>
         List<CustomField> CustomFields { get; }
 
-        /// <summary>
-        /// Owner assigned to this license.
-        /// </summary>
-        Customer Owner { get; }
-            
         /// <summary>
         /// Features assigned to this license.
         /// </summary>

@@ -5,7 +5,7 @@ namespace SoldeRo
     /// License details.
     /// </summary>
     [Guid("B425D617-5E98-390F-8AD7-A5052AB1F2B0")]
-    public interface ILicenseDetails
+    public partial interface ILicenseDetails
     {
         /// <summary>
         /// When this is false, the client cannot check for new updates at the end of the maintenance period.
@@ -95,6 +95,7 @@ namespace SoldeRo
            
         /// <summary>
         /// Policy code or name.
+        /// Read-only here; LicenseDetails sets it only through SetPolicyCode.
         /// </summary>
         string PolicyCode { get; }
 

@@ -5,6 +5,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// License feature.
+    /// Read-only view of one feature granted by a license.
     /// </summary>
     [Guid("860EA938-F31F-3F9E-A727-3232DF5C95B5")]
     public interface ILicenseFeature
@@ -36,6 +37,7 @@ namespace SoldeRo
 
         /// <summary>
         /// Feature expiry date. Date is returned in local time zone.
+        /// Local-time form of ExpiryDateUtc.
         /// </summary>
         DateTime ExpiryDate { get; }
 
@@ -59,6 +61,6 @@ namespace SoldeRo
         /// <summary>
         /// Metadata associated with license.
         /// </summary>
-        string Metadata { get; }
+        string Metadata { get; set; }
     }
 }

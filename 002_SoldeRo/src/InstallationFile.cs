@@ -10,11 +10,7 @@ namespace SoldeRo
     /// For example some releases are critical or deprecated. Each file also has a checksum to ensure integrity and prevent tampering.
     /// In some use cases, you distribute files separately from your software's main package, that's called "add-ons". 
     /// </summary>
-    [Guid("1FB87AFE-5311-3518-A2D1-87050810BFCC")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Serializable]
-    public class InstallationFile : IInstallationFile
+    public partial class InstallationFile : IInstallationFile
     {
         /// <summary>
         /// Parameterless constructor for COM and serialization; every property keeps its default
@@ -49,40 +45,5 @@ namespace SoldeRo
             RequiresVersion = installationFile.RequiresVersion;
             Product = installationFile.Product;
         }
-
-        public string Url { get; }
-
-        public string Version { get; }
-
-        public string Md5Hash { get; }
-
-        public ulong Id { get; }
-
-        public DateTime CreatedAt { get; }
-
-        public DateTime UpdatedAt { get; }
-
-        public string Filename { get; }
-
-        public string ReleaseDate { get; }
-
-        public bool Enabled { get; }
-
-        public string Environment { get; }
-
-        public string EulaLink { get; }
-
-        public string ReleaseNotesLink { get; }
-
-        public string Channel { get; }
-
-        /// <summary>
-        /// Size and ReleaseDate stay strings as they arrive and are not parsed here.
-        /// </summary>
-        public string Size { get; }
-
-        public ulong Product { get; }
-
-        public string RequiresVersion { get; }
     }
 }

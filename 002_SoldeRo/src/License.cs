@@ -10,24 +10,16 @@ namespace SoldeRo
     /// Issued license built from a LicenseDto; the DataContract members form the serialized shape,
     /// and get-only members are filled only by the internal constructor.
     /// </summary>
-    [Guid("51D06019-03D3-4705-9958-38C91EC8AFA2")]
-    [DataContract]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    public class License : ILicense
+    public partial class License : ILicense
     {
-        public ulong Id { get; }
-
-        public LicenseStatus Status { get; }
-
-        public uint FloatingInUseDevices { get; }
-
         [DataMember(Name = "customer")]
         internal CustomerDto LicensedTo
         {
             // Builds a new DTO on every read, so changes to the returned object never reach Owner.
             get
             {
+                if (Owner == null)
+                    return null;
                 return new CustomerDto(Owner);
             }
             set
@@ -35,8 +27,6 @@ namespace SoldeRo
                 // Kept empty as Owner is an immutable property.
             }
         }
-
-        public Customer Owner { get;  }
 
         [DataMember(Name = "product_features")]
         internal FeatureDto[] Features
@@ -59,6 +49,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// License signature
+        /// </summary>
         [DataMember(Name = "license_signature")]
         public string Signature
         {
@@ -74,6 +67,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// License activation state.
+        /// </summary>
         [DataMember(Name = "license_active")]
         public bool IsActive
         {
@@ -89,6 +85,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Whether the license is enabled (<code>true</code>) or not (<code>false</code>).
+        /// </summary>
         [DataMember(Name = "license_enabled")]
         public bool IsEnabled
         {
@@ -102,6 +101,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Whether the license is valid or expired.
+        /// </summary>
         [DataMember(Name = "is_expired")]
         public bool IsExpired
         {
@@ -115,38 +117,9 @@ namespace SoldeRo
             }
         }
 
-        public List<LicenseFeature> ProductFeatures { get; }
-
-        [DataMember(Name = "username")]
-        public LicenseUser LicenseUser { get; set; }
-
-        public List<LicenseUser> LicenseUsers { get; }
-
-        public string OrderStoreId { get; }
-        public uint? ActiveUpToDateDevices { get; }
-
-        public uint TotalActiveDevices { get; }
-
-       [DataMember(Name = "product_details")]
-       public Product Product { get; set; }
-
-        public DateTime CreatedAt { get; }
-
-        public DateTime UpdatedAt { get; }
-
-        [DataMember(Name = "license_key")]
-        public string LicenseKey { get; set; }
-
-        public DateTime TimeActivated { get; }
-
-        public DateTime TimeDisabled { get; }
-
-        [DataMember(Name = "max_activations")]
-        public uint MaxActivations { get; set; }
-
-        [DataMember(Name = "times_activated")]
-        public uint TimesActivated { get; set; }
-
+        /// <summary>
+        /// License validity period string (e.g. 1 month, 4 weeks, 20 days).
+        /// </summary>
         [DataMember(Name = "validity_period")]
         public string ValidityPeriodString
         {
@@ -161,8 +134,10 @@ namespace SoldeRo
                 // Kept empty as ValidityPeriod is an immutable property.
             }
         }
-        public DateTime ValidityPeriod { get; }
 
+        /// <summary>
+        /// License type - how customers can use license to activate and consume their licenses
+        /// </summary>
         [DataMember(Name = "license_type")]
         public string TypeString
         {
@@ -175,10 +150,10 @@ namespace SoldeRo
                 // Kept empty as LicenseType is an immutable property.
             }
         }
-        public LicenseType LicenseType { get; }
 
-        public bool EnableMaintenancePeriod { get; }
-
+        /// <summary>
+        /// License Maintenance period string (e.g. 1 month, 4 weeks, 20 days).
+        /// </summary>
         [DataMember(Name = "maintenance_period")]
         public string MaintenancePeriodString
         {
@@ -193,59 +168,6 @@ namespace SoldeRo
                 // Kept empty as MaintenancePeriod is an immutable property.
             }
         }
-        public DateTime MaintenancePeriod { get; }
-
-        [DataMember(Name = "is_trial")]
-        public bool IsTrial { get; set; }
-
-        [DataMember(Name = "max_consumptions")]
-        public long? MaxConsumptions { get; set; }
-
-        [DataMember(Name = "total_consumptions")]
-        public long TotalConsumptions { get; set; }
-
-        public string SubscriptionId { get; }
-
-        public DateTime LastCheck { get; }
-
-        public DateTime StartDate { get; }
-
-        public bool PreventVm { get; }
-
-        [DataMember(Name = "allow_overages")]
-        public bool AllowOverages { get; set; }
-
-        [DataMember(Name = "max_overages")]
-        public long MaxOverages { get; set; }
-
-        public bool ResetConsumption { get; }
-
-        public ConsumptionPeriod ConsumptionPeriod { get; }
-
-        public uint TrialDays { get; }
-
-        [DataMember(Name = "is_floating")]
-        public bool IsFloating { get; set; }
-        public bool IsFloatingCloud { get; }
-
-        public uint FloatingUsers { get; }
-
-        [DataMember(Name = "floating_timeout")]
-        public uint? FloatingTimeout { get; set; }
-
-        public string Note { get; }
-
-        public uint MaxLicenseUsers { get; }
-
-        public uint TransferCount { get; }
-
-        public string Order { get; }
-
-        public string OrderItem { get; }
-
-        public uint? DisabledUser { get; }
-
-        public string LastActivationDevice { get; }
 
         [DataMember(Name = "custom_fields")]
         internal CustomFieldDto[] Fields
@@ -265,9 +187,6 @@ namespace SoldeRo
                 // Kept empty as CustomFields is an immutable property.
             }
         }
-        public List<CustomField> CustomFields { get; set; }
-
-        public string Metadata { get; }
 
         public License() { }
 
@@ -397,11 +316,6 @@ namespace SoldeRo
             return false;
         }
 
-        public bool IsMaintenancePeriodExpired()
-        {
-            return DateTime.UtcNow > MaintenancePeriod;
-        }
-
         /// <summary>
         /// Paid lease and consumption licenses report int.MaxValue, meaning no limit. Subscriptions
         /// are counted by date.
@@ -454,6 +368,8 @@ namespace SoldeRo
 
         /// <summary>
         /// Method to retrieve product feature; returns null if not found.
+        /// Exact, case-sensitive match on the code; returns the first match, or null when there is
+        /// none.
         /// </summary>
         public LicenseFeature GetFeature(string featureCode)
         {

@@ -9,11 +9,7 @@ namespace SoldeRo
     /// Request body for creating a license; with EmitDefaultValue false, zero, false and null
     /// values are left out of the JSON.
     /// </summary>
-    [Guid("3349F927-FAAE-331C-BD4C-9D0F9F3D7AE8")]
-    [DataContract]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    public class LicenseDetails : ILicenseDetails
+    public partial class LicenseDetails : ILicenseDetails
     {
         [DataMember(Name = "license_type", IsRequired = false, EmitDefaultValue = false)]
         private string _licenseType;
@@ -39,23 +35,8 @@ namespace SoldeRo
             ConsumptionPeriod = ConsumptionPeriod.None;
         }
 
-        [DataMember(Name = "key", EmitDefaultValue = false)]
-        public string LicenseKey { get; set; }
-
-        
-        [DataMember(Name = "valid_duration", EmitDefaultValue = false)]
-        public string ValidityDuration { get; set; }
-        
-        [DataMember(Name = "validity_period", EmitDefaultValue = false)]
-        public string ValidityEndDate { get; set; }
-
-        [DataMember(Name = "maintenance_duration", EmitDefaultValue = false)]
-        public string MaintenanceDuration { get; set; }
-
-        [DataMember(Name = "maintenance_period", EmitDefaultValue = false)]
-        public string MaintenancePeriod { get; set; }
-
         /// <summary>
+        /// Max consumption
         /// With EmitDefaultValue false, 0 is never serialized, so only positive limits reach the
         /// server.
         /// </summary>
@@ -71,6 +52,8 @@ namespace SoldeRo
 
         /// <summary>
         /// Ability to add license features to the license during creation.
+        /// The members below without DataMember stay out of the data contract written by
+        /// DataContract serializers.
         /// </summary>
         public ProductFeature[] ProductFeatures
         {
@@ -123,12 +106,6 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// Default value: 1
-        /// </summary>
-        [DataMember(Name = "max_activations", EmitDefaultValue = false)]
-        public uint MaxActivations { get; set; }
-        
-        /// <summary>
         /// Default value: false
         /// </summary>
         [DataMember(Name = "is_trial", EmitDefaultValue = false)]
@@ -140,17 +117,10 @@ namespace SoldeRo
         [DataMember(Name = "enable_maintenance_period", EmitDefaultValue = false)]
         public bool EnableMaintenancePeriod { get; set; }
 
-        [DataMember(Name = "max_overages", EmitDefaultValue = false)]
-        public long MaxOverages { get; set; }
-        
-
-        [DataMember(Name = "allow_overages", EmitDefaultValue = false)]
-        public bool AllowOverages { get; set; }
-
-        [DataMember(Name = "reset_consumption", EmitDefaultValue = false)]
-        public bool ResetConsumption { get; set; }
-
-
+        /// <summary>
+        /// Raw string form of the consumption period; ConsumptionPeriod below is the typed form and
+        /// is not written under this name.
+        /// </summary>
         [DataMember(Name = "consumption_period", EmitDefaultValue = false)]
         public string ConsumptionPeriodStr { get
             {
@@ -165,16 +135,6 @@ namespace SoldeRo
         }
 
          public ConsumptionPeriod ConsumptionPeriod { get; set; }
-
-        [DataMember(Name = "prevent_vm", EmitDefaultValue = false)]
-        public bool PreventVM { get; set; }
-
-        /// <summary>
-        /// A value of 0 is left out of the request like the other defaults, so zero transfers
-        /// cannot be sent explicitly.
-        /// </summary>
-        [DataMember(Name = "max_transfers", EmitDefaultValue = false)]
-        public int MaxTransfers { get; set; }
 
         /// <summary>
         /// Ability to add users to the license during creation.
@@ -253,14 +213,6 @@ namespace SoldeRo
             }
         }
 
-        [DataMember(Name = "note", IsRequired = false, EmitDefaultValue = false)]
-        public string Note { get; set; }
-
-        [DataMember(Name = "metadata", IsRequired = false, EmitDefaultValue = false)]
-        public string Metadata { get; set; }
-        
-        [DataMember(Name = "policy_code", IsRequired = false, EmitDefaultValue = false)]
-        public string PolicyCode { get; private set; }
         /// <summary>
         /// Call this after setting Type and MaxActivations, because it clears both; setting them
         /// afterwards sends them again.

@@ -8,14 +8,12 @@ namespace SoldeRo
     /// A feature on an issued license. The expiry is stored in UTC and exposed both as local time
     /// and as UTC.
     /// </summary>
-    [Guid("ED57E9A1-D6A2-3E0F-9484-D43D672F3291")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Serializable]
-    public class LicenseFeature : IEquatable<LicenseFeature>, ILicenseFeature
+    public partial class LicenseFeature : IEquatable<LicenseFeature>, ILicenseFeature
     {
-        public enum Type { None, Activation, Consumption }
-
+        /// <summary>
+        /// Convert string to type.
+        /// </summary>
+        /// <param name="value"></param>
         public static Type FeatureTypeFromString(string value)
         {
             // The match ignores case, and any unknown or null value maps to None.
@@ -26,20 +24,6 @@ namespace SoldeRo
 
         private DateTime _expiryDate;
         private long _totalConsumption;
-
-        public bool Equals(LicenseFeature other)
-        {
-            if (other == null) return false;
-
-            // Equality leaves out Name, expiry and Metadata, but GetHashCode hashes ToString,
-            // which includes them. Equal objects may therefore hash differently.
-            return Code == other.Code && FeatureType == other.FeatureType &&
-                TotalConsumption == other.TotalConsumption && MaxConsumption == other.MaxConsumption;
-        }
-
-        public override bool Equals(object obj) => Equals(obj as LicenseFeature);
-
-        public override int GetHashCode() => ToString().GetHashCode();
 
         public LicenseFeature()
         {
@@ -130,7 +114,5 @@ namespace SoldeRo
                 _expiryDate = value;
             }
         }
-
-        public string Metadata { get; set; }
     }
 }

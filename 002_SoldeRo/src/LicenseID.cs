@@ -7,30 +7,30 @@ namespace SoldeRo
     /// Identifies a license by its key or by user credentials; a user name takes precedence over
     /// the key.
     /// </summary>
-    [Guid("4995B57E-5DD7-42F2-8155-287DC98304AB")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Serializable]
-    public class LicenseID : ILicenseID
+    public partial class LicenseID : ILicenseID
     {
-        public string Key { get; private set; }
+        /// <summary>
+        /// License Key, default is Empty
+        /// </summary>
+        public string Key { get; private set; } = "";
 
-        public string User { get; private set; }
+        /// <summary>
+        /// License User, default is Empty
+        /// </summary>
+        public string User { get; private set; } = "";
 
-        public string Password { get; private set; }
+        /// <summary>
+        /// License User Password, default is Empty
+        /// </summary>
+        public string Password { get; private set; } = "";
 
+        /// <summary>
+        /// Password is ignored here; an ID with only a password counts as empty.
+        /// </summary>
         public bool IsEmpty()
         {
             // Empty only when both User and Key are null or empty.
             return String.IsNullOrEmpty(Id());
-        }
-
-        /// <summary>
-        /// License ID is valid when it is not empty.
-        /// </summary>
-        public bool IsValid()
-        {
-            return !IsEmpty();
         }
 
         public string Id()

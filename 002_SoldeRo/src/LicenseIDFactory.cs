@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    /// <summary>
+    /// COM-creatable wrapper around the static LicenseID factory methods.
+    /// </summary>
     [Guid("3D89DA7E-D94D-4D34-800C-BC7CD3D2959A")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]

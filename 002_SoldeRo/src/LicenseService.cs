@@ -20,7 +20,12 @@ namespace SoldeRo
         {
         }
 
+        #region Methods
+
         // licenses
+        /// <summary>
+        /// quantity defaults to 1; the keys come straight from the API.
+        /// </summary>
         public string[] GenerateLicenseKey(string productCode, uint quantity = 1)
         {
             // Each public call checks initialization first so that an uninitialized service fails
@@ -55,6 +60,9 @@ namespace SoldeRo
             _logRepository.SaveOfflineLicense(updateCustomFields(licenses[0]), path + ".lic");
         }
 
+        /// <summary>
+        /// Copies only the listed paging, search, filter and order fields into the API options.
+        /// </summary>
         public License[] ListLicenses(ListLicensesRequestDto dto, out uint Count)
         {
             CheckInitialization();
@@ -124,6 +132,9 @@ namespace SoldeRo
             return resLicense;
         }
 
+        /// <summary>
+        /// Copies the public user into the util user shape; user must not be null.
+        /// </summary>
         public string AssignUser(ulong licenseId, LicenseUser user)
         {
             CheckInitialization();
@@ -133,10 +144,13 @@ namespace SoldeRo
         public string UnassignUser(ulong licenseId, ulong userId)
         {
             CheckInitialization();
+            // The user ID is sent to the API as a decimal string.
             return _managementService.UnassignUser(licenseId, new UnassignUserDto(userId));
         }
 
         /// <summary>
+        /// Builds the same DTO as AssignUser and maps the user the API returns back to the public
+        /// type.
         /// No initialization check is done here, unlike the other user operations.
         /// </summary>
         public LicenseUser UpdateLicenseUser(LicenseUser user)
@@ -183,6 +197,12 @@ namespace SoldeRo
             return null;
         }
 
+        /// <summary>
+        /// Looks up the email of each listed user with a separate request. The dictionary makes
+        /// sure each distinct ID is fetched only once per call.
+        /// Time stamps arrive as DateTimeOffset; .DateTime drops the offset and keeps the clock
+        /// time as given.
+        /// </summary>
         public LicenseUser[] ListLicenseUsers(ListUsersRequestDto dto, out uint Count)
         {
             var fields = _managementService.ListLicenseUsers(dto, out Count);
@@ -239,8 +259,17 @@ namespace SoldeRo
             return _managementService.DeleteLicenseCustomField(fieldId);
         }
 
+        /// <summary>
+        /// Throws on a null dto. The same String_value is copied into both IntValue and
+        /// StringValue.
+        /// </summary>
         public CustomField CreateLicenseCustomField(CreateCustomFieldDto dto)
         {
+            if (dto == null)
+            {
+                throw new ArgumentNullException("Custom Field cannot be null");
+            }
+
             return new CustomField(_managementService.CreateLicenseCustomField(dto));
         }
 
@@ -296,5 +325,7 @@ namespace SoldeRo
 
             return ret_license;
         }
+
+        #endregion Methods
     }
 }

@@ -2,11 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 namespace SoldeRo
 {
-    [Guid("46A0C485-BAF7-4442-ACFF-AB07B8473928")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Serializable]
-    public class LicenseStatus : ILicenseStatus
+    public partial class LicenseStatus : ILicenseStatus
     {
         private readonly LicenseStatusInternal _status;
         public LicenseStatus()
@@ -18,16 +14,6 @@ namespace SoldeRo
         {
             _status = status;
         }
-
-        public bool IsActive() { return _status.IsActive(); }
-
-        public bool IsEnabled() { return _status.IsEnabled(); }
-
-        public bool IsExpired() { return _status.IsExpired(); }
-
-        public bool IsDeleted() { return _status.IsDeleted(); }
-
-        public bool IsOk() { return _status.IsValid(); }
 
         /// <summary>
         /// The checks run in priority order: Deleted, then Disabled, then Expired, then Active. A

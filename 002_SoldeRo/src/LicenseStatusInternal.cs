@@ -3,8 +3,7 @@ using System.Runtime.Serialization;
 
 namespace SoldeRo
 {
-    [DataContract]
-    internal class LicenseStatusInternal
+    internal partial class LicenseStatusInternal
     {
         [DataMember(Name = "status")]
         private ulong _status;
@@ -50,48 +49,6 @@ namespace SoldeRo
             }
         }
 
-        public ulong Status() { return _status; }
-
-        public bool IsActive() { return (_status & (ulong)Flags.Active) != 0; }
-
-        /// <summary>
-        /// Enabled is the absence of the Disabled bit, so 0 counts as enabled.
-        /// </summary>
-        public bool IsEnabled() { return (_status & (ulong)Flags.Disabled) == 0; }
-
-        public bool IsExpired() { return (_status & (ulong)Flags.Expired) != 0; }
-
-        public bool IsDeleted() { return (_status & (ulong)Flags.Deleted) != 0; }
-
-        /// <summary>
-        /// Valid requires exactly the Active bit and no other, so 5 (Active and Expired) is not
-        /// valid.
-        /// </summary>
-        public bool IsValid() { return _status == (ulong)Flags.LicenseValidState; }
-
-        public static implicit operator ulong(LicenseStatusInternal st) { return st._status; }
-
-        public enum Flags
-        {
-            [EnumMember]
-            Active = 1,
-
-            [EnumMember]
-            Disabled = 2,
-
-            [EnumMember]
-            Expired = 4,
-
-            [EnumMember]
-            Deleted = 8,
-
-            /// <summary>
-            /// This is an alias of Active, not a separate bit.
-            /// </summary>
-            [EnumMember]
-            LicenseValidState = Active,
-        }
-
         /// <summary>
         /// Sets or clears a single bit and leaves the other bits unchanged.
         /// </summary>
@@ -102,9 +59,5 @@ namespace SoldeRo
             else
                 _status &= ~(ulong)flag;
         }
-
-        public bool Equal(ulong value) { return _status == value; }
-
-        public bool Equal(LicenseStatusInternal value) { return value._status == _status; }
     }
 }

@@ -5,11 +5,12 @@ namespace SoldeRo
     /// <summary>
     /// Defines the extension methods for <see cref="LicenseType"/> to convert to/from string, used by com interop.
     /// </summary>
-    [Guid("ad09997b-1855-3b6b-aeb5-613dc8474ae5")]
-    public static class LicenseTypeExtensions
+    public static partial class LicenseTypeExtensions
     {
         /// <summary>
         /// Converts the System.Enum to its equivalent string representation.
+        /// Because an instance ToString always wins over an extension, lt.ToString() never reaches
+        /// this method; it has to be called as LicenseTypeExtensions.ToString(lt).
         /// </summary>
         public static string ToString(this LicenseType lt)
         {

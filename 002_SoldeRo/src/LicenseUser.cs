@@ -4,11 +4,7 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
-    [Guid("3611F48A-4A0D-4C74-A2B7-D2FE88763630")]
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Serializable]
-    public class LicenseUser : ILicenseUser
+    public partial class LicenseUser : ILicenseUser
     {
         public LicenseUser()
         {
@@ -36,44 +32,10 @@ namespace SoldeRo
             IsNewUser = user.NewUser;
         }
 
-        public uint Id { get; }
-
-        public DateTime LastLogin { get; }
-
-        public string Email { get; set; }
-
-        public string TrueEmail { get; set; }
-
-        public DateTime CreatedAt { get; }
-
-        public DateTime UpdatedAt { get; }
-
-        public bool IsActive { get; }
-
-        public bool IsStaff { get; }
-
-        public bool IsNewUser { get; }
-
-        public string FirstName { get; set; }
-
-        public string LastName { get; set; }
-
-        public string PhoneNumber { get; set; }
-
-        public bool SubscribedToEmail { get; }
-
-        public DateTime AcquiredConsent { get; }
-
-        public bool IsManager { get; set; }
-
-        public string InitialPassword { get; }
-
         /// <summary>
         /// The password is never filled from the service data, so it stays null unless a caller
         /// sets it.
         /// </summary>
         public string Password { get; set; }
-
-        public bool IsInitialPassword { get; }
     }
 }

@@ -4,6 +4,8 @@ namespace SoldeRo
 {
     /// <summary>
     /// Ordering keys for order lists; each read of a static property returns a fresh instance.
+    /// Sort key for order lists. Each static property builds a new instance, and Value can only be
+    /// set inside this class, so keys come only from this list.
     /// </summary>
     public class OrderOrdersBy
     {
@@ -11,6 +13,8 @@ namespace SoldeRo
 
         public string Value { get; private set; }
         /// <summary>
+        /// Puts "-" in front of the key, so StoreId.Descending gives "-store_id". Calling
+        /// Descending twice gives "--store_id" and does not switch back to ascending.
         /// Each read prepends another "-", so reading Descending twice gives "--store_id" instead
         /// of "-store_id".
         /// </summary>
@@ -33,10 +37,11 @@ namespace SoldeRo
         public static OrderOrdersBy CustomerReference => new OrderOrdersBy("customer_reference");
     }
 
-    [DataContract]
-    public class ListOrdersRequestDto : BaseListDto
+    public partial class ListOrdersRequestDto : BaseListDto
     {
         /// <summary>
+        /// Serialized from Order; a null Order leaves "order_by" out. With no setter, this member
+        /// is only written, never read back.
         /// The setter discards input, so only Order drives what is sent, and a null Order omits
         /// order_by.
         /// </summary>
@@ -44,55 +49,5 @@ namespace SoldeRo
         public string OrderByString { get => Order?.Value; private set {/*IGNORED*/} }
 
         public OrderOrdersBy Order { get; set; }
-
-        [DataMember(Name = "company", IsRequired = false, EmitDefaultValue = false)]
-        public string Company { get; set; }
-
-        [DataMember(Name = "customer_id", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerId { get; set; }
-
-        [DataMember(Name = "customer_email", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerEmail { get; set; }
-
-        /// <summary>
-        /// Here "customer__email" has a double underscore while the neighboring filters use
-        /// "customer_email"; the names are sent verbatim.
-        /// </summary>
-        [DataMember(Name = "customer__email__startswith", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerEmailStartsWith { get; set; }
-
-        [DataMember(Name = "customer_email__icontains", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerEmailContains { get; set; }
-
-        [DataMember(Name = "customer_company_name__icontains", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerCompanyNameContains { get; set; }
-
-        [DataMember(Name = "customer_company_name", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerCompanyName { get; set; }
-
-        [DataMember(Name = "customer__reference__icontains", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerReferenceContains { get; set; }
-
-        [DataMember(Name = "customer_name__icontains", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerNameContains { get; set; }
-
-        /// <summary>
-        /// The ClientOrderId properties map to the "store_id" field family, despite their names.
-        /// </summary>
-        [DataMember(Name = "store_id", IsRequired = false, EmitDefaultValue = false)]
-        public string ClientOrderId { get; set; }
-
-        [DataMember(Name = "store_id__startswith", IsRequired = false, EmitDefaultValue = false)]
-        public string ClientOrderIdStartsWith { get; set; }
-
-        [DataMember(Name = "store_id__icontains", IsRequired = false, EmitDefaultValue = false)]
-        public string ClientOrderIdContains { get; set; }
-
-        /// <summary>
-        /// Sent as one string under "customer_label__in"; any joining of several labels is up to
-        /// the caller.
-        /// </summary>
-        [DataMember(Name = "customer_label__in", IsRequired = false, EmitDefaultValue = false)]
-        public string CustomerLabel { get; set; }
     }
 }

@@ -10,11 +10,16 @@ namespace SoldeRo
         private readonly string _logFilePath;
 
         /// <summary>
+        /// Log file path
         /// A rooted path is returned as given. Anything else, including a relative path, is
         /// replaced by the default folder under LocalApplicationData.
         /// </summary>
+        /// <param name="logFilePath"></param>
+        /// <returns></returns>
         public static string GetLogFilePath(string logFilePath = null)
         {
+            // (The other part's copy returned any non-null path unchanged:)
+            // Only null takes this path; an empty string is returned as it is.
             if (!string.IsNullOrEmpty(logFilePath) && Path.IsPathRooted(logFilePath))
             {
                 return logFilePath;
@@ -49,8 +54,14 @@ namespace SoldeRo
             _logFilePath = config.LogFilePath;
         }
 
+        /// <summary>
+        /// Clear Log file
+        /// </summary>
         public void ClearLocalStorage()
         {
+            // (The other part's copy truncated the file from the static configuration instead:)
+            // Recreating the file truncates it; does nothing when no management configuration or
+            // path is set.
             ClearLocalStorage(_logFilePath);
         }
 
@@ -120,13 +131,20 @@ namespace SoldeRo
         /// </summary>
         public void SaveOfflineLicense(License licenseData, string filePath)
         {
+            // @path - is a path to file
+            // (The other part's copy wrapped IO failures; here they pass through:)
+            // Only IOException is wrapped; other failures, such as access denied, pass through
+            // unchanged.
             if (!string.IsNullOrEmpty(filePath))
             {
                 GetParentDirAndEnsureExists(filePath);
+                // convert to json
+#pragma warning disable CA2100 // Review SQL queries for security vulnerabilities
                 using (var writer = new StreamWriter(filePath, false))
                 {
                     writer.Write(Serializer.Serialize<License>(licenseData, true));
                 }
+#pragma warning restore CA2100 // Review SQL queries for security vulnerabilities
             }
         }
     }

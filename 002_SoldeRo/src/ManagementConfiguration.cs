@@ -4,6 +4,9 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    /// <summary>
+    /// Configuration object for SoldeRo Management service.
+    /// </summary>
     [Guid("86AA7B11-D706-3F3C-A7E7-248BB9759EB2")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
@@ -45,32 +48,57 @@ namespace SoldeRo
             ExtendedOptions = extendedOptions;
         }
 
+        /// <summary>
+        /// Api key that is used to authorize your requests
+        /// with SoldeRo Cloud.
+        /// </summary>
         public string ApiKey { get; set; }
 
+        /// <summary>
+        /// Flag to determine if logging in file is enabled
+        /// </summary>
         public bool IsLoggingEnabled { get; protected set; }
 
         internal string ServiceURL { get; set; }
 
         internal string BaseServiceUrl { get => _baseServiceUrl; set => _baseServiceUrl = value; }
 
+        /// <summary>
+        /// The full path including log file name where logs will be saved.
+        /// </summary>
         public string LogFilePath { get; private set; }
 
+        /// <summary>
+        /// Get version of the SDK
+        /// </summary>
         public string SdkVersion => SdkVersionValue;
 
+        /// <summary>
+        /// Get version of the SoldeRo API
+        /// </summary>
         public uint SoldeRoAPIVersion => SoldeRoAPIVersionValue;
 
+        /// <summary>
+        /// The proxy settings of the server used by the SDK.
+        /// </summary>
         public ProxySettings Proxy
         {
             get => ExtendedOptions.Proxy;
             set => ExtendedOptions.Proxy = value;
         }
 
+        /// <summary>
+        /// network timeout in seconds.
+        /// </summary>
         public int NetworkTimeout
         {
             get => ExtendedOptions.NetworkTimeout;
             set => ExtendedOptions.NetworkTimeout = value;
         }
 
+        /// <summary>
+        /// Advanced configuration options
+        /// </summary>
         public ManagementExtendedOptions ExtendedOptions
         {
             get => _extendedOptions;
@@ -114,6 +142,9 @@ namespace SoldeRo
         }
     }
 
+    /// <summary>
+    /// Advanced options of the management SDK.
+    /// </summary>
     [Serializable]
     [Guid("85E9A215-274F-3860-8833-35E34AEE122E")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -129,31 +160,45 @@ namespace SoldeRo
 
         /// <summary>
         /// Path to which the management SDK writes logs (if logging is enabled) and offline license files. Mandatory parameter.
+        /// The full path including log file name where logs will be saved.
         /// </summary>
         /// <value> Log file path</value>
         public string LogFilePath { get; set; }
 
         /// <summary>
         /// Bool parameter that turns on/off the logging
+        /// Flag to determine if logging in file is enabled
         /// </summary>
         /// <value> Is Logging enabled </value>
         public bool EnableLogging { get; set; }
 
         /// <summary>
         /// Service URL
+        /// The URL of the SoldeRo Cloud.
+        /// Do not set it unless you need to use a local installation
+        /// of the service.
         /// </summary>
         /// <value> service url</value>
         public string ServiceURL { get; set; }
 
+        /// <summary>
+        /// The proxy settings of the server used by the SDK.
+        /// </summary>
         public ProxySettings Proxy { get; set; }
 
         /// <summary>
         /// The number of seconds the request waits before throwing an Timeout exception (default is 7 seconds).
+        /// network timeout in seconds.
         /// </summary>
         /// <value> Network timeout value in seconds </value>
         public int NetworkTimeout { get; set; }
     }
 
+    /// <summary>
+    /// Settings for reaching the service through a proxy server. The class is visible to COM with a
+    /// fixed Guid and no generated class interface, so COM clients reach these members only through
+    /// IProxySettings, and the Guid has to stay the same for clients that are already registered.
+    /// </summary>
     [Serializable]
     [Guid("1D201A5A-7239-3123-9D3E-9ED00526E2C6")]
     [ClassInterface(ClassInterfaceType.None)]
@@ -190,21 +235,28 @@ namespace SoldeRo
 
         /// <summary>
         /// Proxy address used for management SDK requests
+        /// The Proxy Uniform Resource Locator (URI) of a proxy server.
         /// </summary>
         public string ProxyUri { get; set; }
 
         /// <summary>
         /// username used for authentication with the proxy
+        /// The User Name of the user on the proxy server.
         /// </summary>
         public string User { get; set; }
 
         /// <summary>
         /// password used for authentication with the proxy
+        /// The Password for the user on the proxy server.
         /// </summary>
         public string Password { get; set; }
 
         /// <summary>
         /// use default windows credentials for authentication with the proxy
+        /// Use default proxy credentials with proxy server.
+        /// Take a look at the documentation of System.Net.CredentialCache.DefaultCredentials
+        /// for the information.
+        /// If true, the User and Password proprties are ignored.
         /// </summary>
         public bool UseDefaultCredentials
         {

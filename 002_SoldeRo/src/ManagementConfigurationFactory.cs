@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
+    /// <summary>
+    /// Public factory so COM clients can build configuration objects.
+    /// </summary>
     [Guid("B4037E1F-4F8D-399A-A965-BD63ABA03295")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
@@ -17,6 +20,8 @@ namespace SoldeRo
         public ManagementConfiguration CreateConfiguration(string managementKey, ManagementExtendedOptions extendedOptions = null)
         {
             // An empty management key makes the configuration constructor throw ArgumentException.
+            // With no extendedOptions, the options from the ManagementConfiguration constructor
+            // are kept.
             return new ManagementConfiguration(managementKey, extendedOptions);
         }
 

@@ -2,13 +2,34 @@ using SoldeRo;
 
 namespace SoldeRo
 {
+    /// <summary>
+    /// A factory class to encapsulate Management functionality of the licensing API
+    /// </summary>
     public class ManagementService
     {
         private ManagementConfiguration config;
+        /// <summary>
+        /// Each service is created on first access from whatever Config holds at that moment and is
+        /// then cached; the Config setter re-initializes the services already created.
+        /// The null check is not synchronized, so two threads that touch a property at the same
+        /// time can each build their own instance.
+        /// </summary>
         private ILicenseService licenseService;
+        /// <summary>
+        /// Cached on first access to CustomerService; stays null until then.
+        /// </summary>
         private ICustomerService customerService;
+        /// <summary>
+        /// Cached on first access to OrderService; stays null until then.
+        /// </summary>
         private IOrderService orderService;
+        /// <summary>
+        /// Cached on first access to DeviceService; stays null until then.
+        /// </summary>
         private IDeviceService deviceService;
+        /// <summary>
+        /// Cached on first access to ProductService; stays null until then.
+        /// </summary>
         private IProductService productService;
 
         public ManagementService(ManagementConfiguration config)
@@ -16,6 +37,9 @@ namespace SoldeRo
             Config = config;
         }
 
+        /// <summary>
+        /// Represents a configuration of the Management service
+        /// </summary>
         public ManagementConfiguration Config
         {
             get
@@ -50,6 +74,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Represents a way to interact with Licenses.
+        /// </summary>
         public ILicenseService LicenseService
         {
             get
@@ -66,6 +93,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Represents a way to interact with Customers.
+        /// </summary>
         public ICustomerService CustomerService
         {
             get
@@ -80,6 +110,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Represents a way to interact with Orders.
+        /// </summary>
         public IOrderService OrderService
         {
             get
@@ -94,6 +127,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Represents a way to interact with Devices.
+        /// </summary>
         public IDeviceService DeviceService
         {
             get
@@ -108,6 +144,9 @@ namespace SoldeRo
             }
         }
 
+        /// <summary>
+        /// Represents a way to interact with Products.
+        /// </summary>
         public IProductService ProductService
         {
             get

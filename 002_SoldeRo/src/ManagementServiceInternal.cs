@@ -1,5 +1,4 @@
 using SoldeRo.Dto;
-using SoldeRo.Extensions;
 using SoldeRo.Http;
 using SoldeRo.Utils;
 using System;

@@ -11,7 +11,7 @@ namespace SoldeRo
     [System.Runtime.InteropServices.Guid("1BB78A24-24D5-447E-AD72-6D33082BFB9B")]
     [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComVisible(true)]
-    public class Order : IOrder
+    public partial class Order : IOrder
     {
         /// <summary>
         /// A parameterless order behaves as a new order: the empty store id leads to a generated id
@@ -112,74 +112,5 @@ namespace SoldeRo
             Metadata = orderInfo.Metadata;
 
         }
-
-        /// <summary>
-        ///  The unique numeric identifier for the order in SoldeRo.
-        /// </summary>
-        public ulong Id { get; }
-        /// <summary>
-        /// Read-only, set only from a service record; new local orders leave it at zero.
-        /// </summary>
-        public uint Company { get; }
-
-        /// <summary>
-        /// Customer object, <see cref="Customer"/>.
-        /// </summary>
-        public Customer Customer { get; set; }
-        /// <summary>
-        /// Both timestamps are only filled from a service record and stay DateTime.MinValue on
-        /// locally built orders.
-        /// </summary>
-        public System.DateTime CreatedAt { get; }
-        public System.DateTime UpdatedAt { get; }
-
-        /// <summary>
-        /// Store ID serves as id in your own system. (Think of a store or webshop). Useful when linking additional order information in your local system to a SoldeRo’s order.
-        /// </summary>
-        public string StoreId { get; set; }
-        /// <summary>
-        /// Optional type classification, usually "normal".
-        /// </summary>
-        public string Type { get; set; }
-        /// <summary>
-        /// Marks order as a test.
-        /// </summary>
-        public bool IsTest { get; set; }
-        /// <summary>
-        /// Marks the order as a trial for required externally defined products.
-        /// </summary>
-        public bool IsTrial { get; set; }
-        /// <summary>
-        /// Filled from the service record; not set by the public constructors.
-        /// </summary>
-        public string DownloadID { get; set; }
-        /// <summary>
-        /// Defines order language.
-        /// </summary>
-        public string Language { get; set; }
-        /// <summary>
-        /// Copied as-is from the service record; not set by the public constructors.
-        /// </summary>
-        public string CampaignParams { get; set; }
-        /// <summary>
-        /// Marks the order as refusing virtual machines (VMware, Hyper-V, ..).
-        /// </summary>
-        public bool PreventVM { get; set; }
-        /// <summary>
-        /// Internal variable.
-        /// </summary>
-        public bool ShouldAppend { get; set; }
-        /// <summary>
-        /// Order-related notes.
-        /// </summary>
-        /// <remarks>
-        /// External notes are visible in customer's and reseller's account.
-        /// </remarks>
-        public string Note { get; set; }
-        /// <summary>
-        /// Metadata.
-        /// </summary>
-        public string Metadata { get; set; }
-
     }
 }

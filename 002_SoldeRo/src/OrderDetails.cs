@@ -3,11 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Guid("7E8CCAE7-B3AD-37B6-BB2C-31E377BE8071")]
-    [Serializable]
-    public class OrderDetails : IOrderDetails
+    public partial class OrderDetails : IOrderDetails
     {
         /// <summary>
         /// The parameterless constructor passes an empty ID to the string overload, so it always
@@ -41,15 +37,5 @@ namespace SoldeRo
             IsTrial = false;
             PreventVM = false;
         }
-
-        public string OrderID { get; set; }
-        public string CampaignParams { get; set; }
-        public string Type { get; set; }
-        public string Language { get; set; }
-        public string DownloadID { get; set; }
-        public bool ShouldAppend { get; set; }
-        public bool IsTest { get; set; }
-        public bool IsTrial { get; set; }
-        public bool PreventVM { get; set; }
     }
 }

@@ -14,7 +14,7 @@ namespace SoldeRo
     [ComVisible(true)]
     [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
     [Serializable]
-    public class OrderService : BaseService, IOrderService
+    public partial class OrderService : BaseService, IOrderService
     {
         internal OrderService() { }
 

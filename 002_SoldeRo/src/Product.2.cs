@@ -10,16 +10,16 @@ namespace SoldeRo
     /// A read-only snapshot of a product, built from a ProductDto. Its public parameterless
     /// constructor leaves every property at its default, because all of them are getter-only.
     /// </summary>
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("A9D031C5-E976-3D0D-A4A0-649EF16AE80C")]
-    [Serializable]
-    public class Product : IProduct
+    public partial class Product : IProduct
     {
         public Product()
         {
         }
 
+        /// <summary>
+        /// Copies a service product record into a read-only object; the product type string is
+        /// converted to an enum here.
+        /// </summary>
         internal Product(ProductDto product)
         {
             Id = product.Id;
@@ -101,71 +101,17 @@ namespace SoldeRo
             IsArchived = product.IsArchived;
             Company = product.Company;
             Metadata = product.Metadata;
+            Name = product.Name;
+            ProductType = Helpers.ParseProductTypeString(product.Type);
+            VersionFormat = product.VersionFormat;
+            Version = product.Version;
+            Platform = product.Platform;
+            ProgrammingLangauge = product.ProgrammingLanguage;
+
+            DownloadUrl = product.DownloadUrl;
+            // The feature list is kept by reference, not copied, and is null when the record
+            // carried no features.
+            _features = product.Features;
         }
-
-        public ulong Id { get; }
-
-        public ulong[] UpgradeFrom { get; }
-
-        public ProductFeature[] ProductFeatures { get; }
-
-        public ProductCustomField[] CustomFields { get; }
-        public InstallationFile[] InstallationFiles { get; }
-
-        public DateTime CreatedAt { get; }
-
-        public DateTime UpdatedAt { get; }
-
-        [DataMember(Name="product_name")]
-        public string ProductName { get; }
-
-        [DataMember(Name = "short_code")]
-        public string ShortCode { get; }
-
-        public bool Active { get; }
-
-        public string ValidDuration { get; }
-
-        [DataMember(Name = "allow_trial")]
-        public bool AllowTrial { get; }
-
-        [DataMember(Name = "trial_days")]
-        public int TrialDays { get; }
-
-        public int MaxActivations { get; }
-
-        public bool HardwareIdRequired { get; }
-
-        public bool IsUpgrade { get; }
-
-        public string SubscriptionDuration { get; }
-
-        public bool EnableMaintenancePeriod { get; }
-
-        public string MaintenanceDuration { get; }
-
-        public bool IsFloating { get; }
-
-        public bool IsFloatingCloud { get; }
-
-        public int FloatingUsers { get; }
-
-        public int FloatingTimeout { get; }
-        public LicenseType DefaultLicenseType { get; }
-        public bool IsUserLocked { get; }
-        public bool IsNodeLocked { get; }
-
-        public long MaxConsumptions { get; }
-        [DataMember(Name = "authorization_method")]
-        public string AuthorizationMethod { get; }
-
-        public bool PreventVm { get; }
-        public bool AllowOverages { get; }
-        public long MaxOverages { get; }
-        public bool ResetConsumption { get; }
-        public ConsumptionPeriod ConsumptionPeriod { get; }
-        public bool IsArchived { get; }
-        public uint Company { get; }
-        public string Metadata { get; }
     }
 }

@@ -4,11 +4,7 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
-    [ComVisible(true)]
-    [ClassInterface(ClassInterfaceType.None)]
-    [Guid("4D614CC9-B1F4-3849-9B8F-A4432990EF95")]
-    [Serializable]
-    public class ProductDetails : IProductDetails
+    public partial class ProductDetails : IProductDetails
     {
         /// <summary>
         /// A default instance has no trial, a zero trial period and Invalid authorization until it
@@ -41,11 +37,5 @@ namespace SoldeRo
             }
             AuthorizationType = AuthorizationMethod.Invalid;
         }
-
-        public string ProductName { get; private set; }
-        public string ProductCode { get; private set; }
-        public bool IsTrialAllowed { get; private set; }
-        public UInt32 TrialPeriod { get; private set; }
-        public AuthorizationMethod AuthorizationType { get; private set; }
     }
 }

@@ -4,11 +4,7 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
-    [ClassInterface(ClassInterfaceType.None)]
-    [ComVisible(true)]
-    [Guid("D6EED0F6-1E63-404D-98D7-9BD7E9ED01E6")]
-    [Serializable]
-    public class ProductFeature : IProductFeature
+    public partial class ProductFeature : IProductFeature
     {
 
         public ProductFeature()
@@ -80,10 +76,10 @@ namespace SoldeRo
                     // example, "5w" gives 5 None.
                     ValidityDurationUnit =
                         dayUnit == 'y'
-                            ? ValidityDurationUnit.Year
+                            ? ValidityDurationUnit.Years
                             : dayUnit == 'm'
-                                ? ValidityDurationUnit.Month
-                                : dayUnit == 'd' ? ValidityDurationUnit.Day : ValidityDurationUnit.None;
+                                ? ValidityDurationUnit.Months
+                                : dayUnit == 'd' ? ValidityDurationUnit.Days : ValidityDurationUnit.None;
                 }
                 else
                 {
@@ -101,49 +97,5 @@ namespace SoldeRo
             FloatingTimeout = feature.FloatingTimeout ?? 0;
             FLoatingUsers = feature.FloatingUsers;
         }
-
-        public string Code { get; set; }
-
-        public long MaxConsumption { get; set; }
-
-        public bool AllowUnlimitedConsumptions { get; set; }
-
-        public bool AllowNegativeConsumptions { get; set; }
-
-        public bool AllowOverages { get; set; }
-
-        public long MaxOverages { get; set; }
-
-        public bool ResetConsumption { get; set; }
-
-        public ConsumptionPeriod ConsumptionPeriod { get; set; }
-
-        public DateTime ExpiryDate { get; set; }
-
-        public int ValidityDurationValue { get; set; }
-
-        public ValidityDurationUnit ValidityDurationUnit { get; set; }
-
-        public string Metadata { get; set; }
-
-        public bool IsOfflineFloating { get; set; }
-
-        public bool IsFLoatingCloud { get; set; }
-
-        public int FloatingTimeout { get; set; }
-
-        public int FLoatingUsers { get; set; }
-
-        public UInt32 Id { get; set; }
-
-        public DateTime CreatedAt { get; set; }
-
-        public DateTime UpdatedAt { get; set; }
-
-        public string Name { get; set; }
-
-        public bool IsDeleted { get; set; }
-
-        public string FeatureType { get; set; }
     }
 }

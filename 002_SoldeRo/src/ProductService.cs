@@ -9,6 +9,10 @@ namespace SoldeRo
     /// <summary>
     /// Wraps the management service's product, feature, custom field, installation file and bundle
     /// calls, converting DTOs into COM-visible objects.
+    /// Used to retrieve the products a particular account, identified by
+    /// the license authentication token provided in the request headers,
+    /// has been configured to publish. You can also use this endpoint to
+    /// retrieve public product details.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
@@ -23,6 +27,8 @@ namespace SoldeRo
         /// </summary>
         public Product[] ListProducts(ListProductsRequestDto dto, out uint Count)
         {
+            // Delegates paging, sorting and the total to the base list helper; Count receives the
+            // total reported for the query, not the length of the returned page.
             var products = _managementService.ListProducts(dto, out Count);
             if (Count > 0)
             {
@@ -56,6 +62,8 @@ namespace SoldeRo
         
         public InstallationFile[] ListInstallationFiles(ListInstallationFilesRequestDto dto, out uint count)
         {
+            // Installation files come back through the same paged list call, so count can exceed
+            // the number of items returned.
             List<InstallationFileDto> files = _managementService.ListInstallationFiles(dto, out count);
             if (count > 0)
             {
@@ -107,11 +115,14 @@ namespace SoldeRo
         /// </summary>
         public ProductFeature UpdateProductFeature(CreateProductFeatureDto dto, ulong featureId)
         {
+            // Sends a PATCH with the same body shape used for creation; the feature id goes in the
+            // path, so the dto carries no id.
             return new ProductFeature(_managementService.UpdateProductFeature(dto, featureId));
         }
 
         public string DeleteProductFeature(ulong featureId)
         {
+            // Returns the raw response text from the server rather than a typed object.
             return _managementService.DeleteProductFeature(featureId);
         }
 
@@ -127,6 +138,8 @@ namespace SoldeRo
 
         public ProductCustomField UpdateProductCustomField(CreateProductCustomFieldDto dto, uint fieldId)
         {
+            // Partial update of a custom field; the id travels in the URL and the body reuses the
+            // create shape.
             return new ProductCustomField(_managementService.UpdateProductCustomField(dto, fieldId));
         }
 
@@ -155,6 +168,8 @@ namespace SoldeRo
         /// </summary>
         public BundleProduct[] ListBundlesForAProduct(ulong productId)
         {
+            // Queries from the product side; the result uses the same BundleProduct records as the
+            // bundle-side listing.
             List<BundleProductDto> bundleProducts = _managementService.ListBundlesForAProduct(productId);
             if (bundleProducts.Count > 0)
             {

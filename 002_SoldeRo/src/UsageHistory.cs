@@ -4,6 +4,10 @@ using SoldeRo.Dto;
 
 namespace SoldeRo
 {
+    /// <summary>
+    /// Read-only usage record exposed to COM; every property has only a getter, so values can only
+    /// be set from inside the class.
+    /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     [Guid("99D6881B-5EA6-4B40-82E5-9E0B9EBFBD6B")]
@@ -42,24 +46,59 @@ namespace SoldeRo
             LicenseProductFeature = dto.LicenseProductFeature ?? 0;
         }
 
-        public ulong Id { get; }
-        public System.DateTime Time { get; }
-        public ulong License { get; }
+        /// <summary>
+        /// The internal id of the entity.
+        /// </summary>
+        public UInt64 Id { get; }
 
+        /// <summary>
+        /// Timestamp when usage was logged in UTC.
+        /// </summary>
+        public System.DateTime Time { get; }
+
+        /// <summary>
+        /// The license the usage is attached to.
+        /// </summary>
+        public UInt64 License { get; }
+
+        /// <summary>
+        /// The device the usage is attached to.
+        /// </summary>
         public Device Device { get; }
 
-        public LicenseUser LicenseUser { get;}
+        /// <summary>
+        /// The license user the usage is attributed to.
+        /// </summary>
+        public LicenseUser LicenseUser { get; }
 
+        /// <summary>
+        /// Name of the library/plugin that generated the message.
+        /// </summary>
         public string Source { get; }
 
+        /// <summary>
+        /// Version of the SDK which has generated the message.
+        /// </summary>
         public string SdkVersion { get; }
 
+        /// <summary>
+        /// Severity of the message.
+        /// </summary>
         public string Level { get; }
 
+        /// <summary>
+        /// Short description of the usage event.
+        /// </summary>
         public string Text { get; }
 
+        /// <summary>
+        /// Details of the usage event.
+        /// </summary>
         public string Data { get; }
 
-        public ulong LicenseProductFeature { get; }
+        /// <summary>
+        /// The product feature which usage is being tracked.
+        /// </summary>
+        public UInt64 LicenseProductFeature { get; }
     }
 }

@@ -6,6 +6,7 @@ namespace SoldeRo.Dto
 {
     /// <summary>
     /// application/json
+    /// One activation event as returned by the service. Defaults are omitted when serialized.
     /// </summary>
     [DataContract]
     internal class ActivationHistoryDto
@@ -31,6 +32,7 @@ namespace SoldeRo.Dto
         /// <summary>
         /// Parsed on every read; a missing or unparsable ts throws from this getter rather than
         /// during deserialization.
+        /// Parsed on every read from the raw "ts" string, and not stored.
         /// </summary>
         public DateTime Time
         {

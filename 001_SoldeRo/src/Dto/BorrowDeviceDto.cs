@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto
@@ -8,6 +9,15 @@ namespace SoldeRo.Dto
     [DataContract]
     internal class BorrowDeviceDto
     {
+        /// <summary>
+        /// A null date leaves borrowed_until out, so the server picks the end of the borrowing; a
+        /// given date is written in the round-trip ("O") format.
+        /// </summary>
+        internal BorrowDeviceDto(DateTime? borrowUntil)
+        {
+            BorrowedUntil = borrowUntil?.ToString("O");
+        }
+
         [DataMember(Name = "borrowed_until", IsRequired = false, EmitDefaultValue = false)]
         public string BorrowedUntil { get; set; }
     }

@@ -2,6 +2,9 @@ using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto
 {
+    /// <summary>
+    /// Both members are always serialized, so a zero quantity is sent.
+    /// </summary>
     [DataContract]
     internal class CreateLicenseRequestDto
     {

@@ -9,6 +9,13 @@ namespace SoldeRo.Dto
     [DataContract]
     internal class CustomFieldDto
     {
+        public CustomFieldDto(CustomField customField)
+        {
+            Name = customField.Name;
+            ValueType = customField.DataType;
+            Value = customField.Value;
+        }
+
         [DataMember(Name = "name")] public string Name { get; set; }
 
         [DataMember(Name = "data_type")] public string ValueType { get; set; }

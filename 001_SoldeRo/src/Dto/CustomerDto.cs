@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto
@@ -8,8 +9,51 @@ namespace SoldeRo.Dto
     /// out of the sent JSON.
     /// </summary>
     [DataContract]
-    internal class CustomerDto
+    internal partial class CustomerDto
     {
+        /// <summary>
+        /// Copies a customer into the request form, the reverse of Customer(CustomerDto); a
+        /// LicenseUserID of 0 is sent as no license user.
+        /// </summary>
+        internal CustomerDto(Customer customer)
+        {
+            Id = customer.ID;
+            TotalOrders = customer.TotalOrders;
+            TotalLicenses = customer.TotalLicenses;
+            if (customer.Labels != null)
+            {
+                var labels = new List<LabelDto>();
+                foreach (var label in customer.Labels)
+                {
+                    labels.Add(new LabelDto
+                    {
+                        Id = label.ID,
+                        LabelId = label.LabelId,
+                        Label = label.Name,
+                        Color = label.Color,
+                        Company = label.Company
+                    });
+                }
+                Labels = labels.ToArray();
+            }
+            Email = customer.Email;
+            FirstName = customer.FirstName;
+            LastName = customer.LastName;
+            CompanyName = customer.CompanyName;
+            Phone = customer.Phone;
+            Reference = customer.Reference;
+            Address = customer.Address;
+            Postcode = customer.Postcode;
+            City = customer.City;
+            Country = customer.Country;
+            State = customer.State;
+            ClabelsAll = customer.AllLabelNames;
+            Company = customer.Company;
+            LicenseUser = customer.LicenseUserID == 0 ? (uint?)null : customer.LicenseUserID;
+            Clabels = customer.LabelIds;
+            Metadata = customer.Metadata;
+        }
+
         /// <summary>
         /// With EmitDefaultValue off, an Id of 0 is never written, which keeps it out of bodies
         /// that create a customer.

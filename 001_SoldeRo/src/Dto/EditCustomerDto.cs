@@ -10,6 +10,24 @@ namespace SoldeRo.Dto
     [DataContract]
     internal class EditCustomerDto
     {
+        /// <summary>
+        /// Takes the editable fields of the customer; its ID goes in the request path instead.
+        /// </summary>
+        internal EditCustomerDto(Customer customer)
+        {
+            FirstName = customer.FirstName;
+            LastName = customer.LastName;
+            CompanyName = customer.CompanyName;
+            Phone = customer.Phone;
+            Reference = customer.Reference;
+            Address = customer.Address;
+            Postcode = customer.Postcode;
+            City = customer.City;
+            Country = customer.Country;
+            State = customer.State;
+            Company = customer.Company;
+        }
+
         [DataMember(Name = "first_name", IsRequired = false, EmitDefaultValue = false)]
         public string FirstName { get; set; }
 

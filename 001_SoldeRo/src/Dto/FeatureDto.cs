@@ -2,10 +2,22 @@ using System;
 using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto {
-    using static SoldeRoDateTimeFormating;
-
     [DataContract]
     internal class FeatureDto {
+        /// <summary>
+        /// Fills the data members from a license feature; the expiry is written from the UTC value
+        /// in the same format as the license's period strings.
+        /// </summary>
+        public FeatureDto(LicenseFeature feature) {
+            Code = feature.Code;
+            Name = feature.Name;
+            Type = feature.FeatureType == LicenseFeature.Type.None ? null : feature.FeatureType.ToString().ToLower();
+            MaxConsumption = feature.MaxConsumption;
+            TotalConsumptions = feature.TotalConsumption;
+            ExpiryDateStr = feature.ExpiryDateUtc.ToString("yyyy-MM-ddTHH:mm:ss");
+            Metadata = feature.Metadata;
+        }
+
         [DataMember(Name = "expiry_date", IsRequired = false, EmitDefaultValue = false)]
         public string ExpiryDateStr { get; set; }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using SoldeRo.Utils;
 
 namespace SoldeRo.Dto
 {
@@ -21,14 +22,14 @@ namespace SoldeRo.Dto
         /// <summary>
         /// Derived from CreatedAtStr on each access and not serialized.
         /// </summary>
-        public DateTime CreatedAt => DateStrTimeHelper.DateAndTimeFromStr(CreatedAtStr);
+        public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
 
         [DataMember(Name = "updated_at", IsRequired = false, EmitDefaultValue = false)]
         public string UpdatedAtStr { get; set; }
         /// <summary>
         /// Derived from UpdatedAtStr on each access and not serialized.
         /// </summary>
-        public DateTime UpdatedAt => DateStrTimeHelper.DateAndTimeFromStr(UpdatedAtStr);
+        public DateTime UpdatedAt => DateTimeHelper.ParseDate(UpdatedAtStr);
 
         [DataMember(Name = "version", IsRequired = false, EmitDefaultValue = false)]
         public string Version { get; set; }
@@ -172,15 +173,15 @@ namespace SoldeRo.Dto
         /// Computed on each access from CreatedAtStr and never serialized. The same holds for every
         /// DateTime wrapper here, so only the *Str members travel over the wire.
         /// </summary>
-        public DateTime CreatedAt => DateStrTimeHelper.DateAndTimeFromStr(CreatedAtStr);
+        public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
 
         [DataMember(Name = "updated_at", IsRequired = false, EmitDefaultValue = false)]
         public string UpdatedAtStr { get; set; }
-        public DateTime UpdatedAt => DateStrTimeHelper.DateAndTimeFromStr(UpdatedAtStr);
+        public DateTime UpdatedAt => DateTimeHelper.ParseDate(UpdatedAtStr);
 
         [DataMember(Name = "start_date", IsRequired = false, EmitDefaultValue = false)]
         public string StartDateStr { get; set; }
-        public DateTime StartDate => DateStrTimeHelper.DateAndTimeFromStr(StartDateStr);
+        public DateTime StartDate => DateTimeHelper.ParseDate(StartDateStr);
 
         [DataMember(Name = "license_key", IsRequired = false, EmitDefaultValue = false)]
         public string LicenseKey { get; set; }
@@ -194,18 +195,18 @@ namespace SoldeRo.Dto
         [DataMember(Name = "time_activated", IsRequired = false, EmitDefaultValue = false)]
         public string TimeActivatedStr { get; set; }
         /// <summary>
-        /// Recomputed from TimeActivatedStr on each read. Whatever DateAndTimeFromStr returns for a
+        /// Recomputed from TimeActivatedStr on each read. Whatever DateTimeHelper.ParseDate returns for a
         /// missing string is what callers see for a license never activated.
         /// </summary>
-        public DateTime TimeActivated => DateStrTimeHelper.DateAndTimeFromStr(TimeActivatedStr);
+        public DateTime TimeActivated => DateTimeHelper.ParseDate(TimeActivatedStr);
 
         [DataMember(Name = "time_disabled", IsRequired = false, EmitDefaultValue = false)]
         public string TimeDisabledStr { get; set; }
         /// <summary>
-        /// Recomputed from TimeDisabledStr on each read. Whatever DateAndTimeFromStr returns for a
+        /// Recomputed from TimeDisabledStr on each read. Whatever DateTimeHelper.ParseDate returns for a
         /// missing string is what callers see for a license never disabled.
         /// </summary>
-        public DateTime TimeDisabled => DateStrTimeHelper.DateAndTimeFromStr(TimeDisabledStr);
+        public DateTime TimeDisabled => DateTimeHelper.ParseDate(TimeDisabledStr);
 
         [DataMember(Name = "max_activations", IsRequired = false, EmitDefaultValue = false)]
         public uint MaxActivations { get; set; }
@@ -219,10 +220,10 @@ namespace SoldeRo.Dto
         [DataMember(Name = "validity_period", IsRequired = false, EmitDefaultValue = false)]
         public string ValidityPeriodStr { get; set; }
         /// <summary>
-        /// Parsed with DateFromStr rather than DateAndTimeFromStr, as with MaintenancePeriod and
+        /// Parsed with DateTimeHelper.ParseDate, as with MaintenancePeriod and
         /// ExpiryDate. Changing the helper changes which text formats these fields accept.
         /// </summary>
-        public DateTime ValidityPeriod => DateStrTimeHelper.DateFromStr(ValidityPeriodStr);
+        public DateTime ValidityPeriod => DateTimeHelper.ParseDate(ValidityPeriodStr);
 
         [DataMember(Name = "license_type", IsRequired = false, EmitDefaultValue = false)]
         public string LicenseType { get; set; }
@@ -235,7 +236,7 @@ namespace SoldeRo.Dto
 
         [DataMember(Name = "maintenance_period", IsRequired = false, EmitDefaultValue = false)]
         public string MaintenancePeriodStr { get; set; }
-        public DateTime MaintenancePeriod => DateStrTimeHelper.DateFromStr(MaintenancePeriodStr);
+        public DateTime MaintenancePeriod => DateTimeHelper.ParseDate(MaintenancePeriodStr);
 
         [DataMember(Name = "is_trial", IsRequired = false, EmitDefaultValue = false)]
         public bool IsTrial { get; set; }
@@ -259,7 +260,7 @@ namespace SoldeRo.Dto
 
         [DataMember(Name = "last_check", IsRequired = false, EmitDefaultValue = false)]
         public string LastCheckStr { get; set; }
-        public DateTime LastCheck => DateStrTimeHelper.DateAndTimeFromStr(LastCheckStr);
+        public DateTime LastCheck => DateTimeHelper.ParseDate(LastCheckStr);
 
         [DataMember(Name = "prevent_vm", IsRequired = false, EmitDefaultValue = false)]
         public bool PreventVm { get; set; }
@@ -279,7 +280,7 @@ namespace SoldeRo.Dto
         /// Mapped from text on every read, so ConsumptionPeriodStr stays the only serialized source
         /// of the period.
         /// </summary>
-        public ConsumptionPeriod ConsumptionPeriod => ConsumptionPeriodMapHelper.PeriodFromStr(ConsumptionPeriodStr);
+        public ConsumptionPeriod ConsumptionPeriod => ConsumptionPeriodExtensions.FromString(ConsumptionPeriodStr);
 
         [DataMember(Name = "trial_days", IsRequired = false, EmitDefaultValue = false)]
         public uint TrialDays { get; set; }
@@ -379,7 +380,7 @@ namespace SoldeRo.Dto
         /// <summary>
         /// Date-only parse of ExpiryDateStr, computed on each read.
         /// </summary>
-        public DateTime ExpiryDate => DateStrTimeHelper.DateFromStr(ExpiryDateStr);
+        public DateTime ExpiryDate => DateTimeHelper.ParseDate(ExpiryDateStr);
 
         [DataMember(Name = "metadata_string", IsRequired = false, EmitDefaultValue = false)]
         public string Metadata { get; set; }

@@ -3,10 +3,32 @@ using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto {
 
-    using static SoldeRoDateTimeFormating;
-
     [DataContract]
     internal class LicenseUserDto {
+        /// <summary>
+        /// Fills the data members from a license user; dates are written in the round-trip "O"
+        /// format, which DateTime.Parse reads back.
+        /// </summary>
+        public LicenseUserDto(LicenseUser user) {
+            Email = user.Email;
+            Id = user.Id;
+            LastLoginStr = user.LastLogin.ToString("O");
+            TrueEmail = user.TrueEmail;
+            CreatedAtStr = user.CreatedAt.ToString("O");
+            UpdatedAtStr = user.UpdatedAt.ToString("O");
+            FirstName = user.FirstName;
+            LastName = user.LastName;
+            PhoneNumber = user.PhoneNumber;
+            InitialPassword = user.InitialPassword;
+            IsActive = user.IsActive;
+            IsStaff = user.IsStaff;
+            SubscribedToEmail = user.SubscribedToEmail;
+            IsManager = user.IsManager;
+            IsInitialPassword = user.IsInitialPassword;
+            NewUser = user.IsNewUser;
+            AcquiredConsentStr = user.AcquiredConsent.ToString("O");
+        }
+
         [DataMember(Name = "email", IsRequired = false, EmitDefaultValue = false)]
         public string Email { get; set; }
 

@@ -8,6 +8,11 @@ namespace SoldeRo.Dto
     [DataContract]
     internal class MergeCustomersDto
     {
+        internal MergeCustomersDto(ulong customerToMerge)
+        {
+            CustomerToMerge = customerToMerge;
+        }
+
         /// <summary>
         /// The service sees this under the key "customer_to_merge_id".
         /// </summary>

@@ -122,10 +122,13 @@ namespace SoldeRo.Dto {
     /// parse them on demand.
     /// </summary>
     [DataContract]
-    internal class OrderInfoDto {
+    internal partial class OrderInfoDto {
         [DataMember(Name = "id")]
         public ulong ID { get; set; }
 
+        /// <summary>
+        /// Customer that ordered the product(s)
+        /// </summary>
         [DataMember(Name = "customer", IsRequired = false, EmitDefaultValue = false)]
         public CustomerDto Customer { get; set; }
 
@@ -145,12 +148,19 @@ namespace SoldeRo.Dto {
         /// </summary>
         public DateTime UpdatedAt => DateTime.Parse(UpdatedAtStr);
 
+        /// <summary>
+        /// The caller's own id for the order, echoed back by the service.
+        /// </summary>
         [DataMember(Name = "store_id", IsRequired = false, EmitDefaultValue = false)]
         public string StoreId { get; set; }
 
         [DataMember(Name = "type")]
         public string Type { get; set; }
 
+        /// <summary>
+        /// Email of the customer that ordered the product(s)
+        /// </summary>
+        [Obsolete("Use Customer.Email instead")]
         [DataMember(Name = "customer_email", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerEmail { get; set; }
 
@@ -166,18 +176,30 @@ namespace SoldeRo.Dto {
         [DataMember(Name = "language")]
         public string Language { get; set; }
 
+        /// <summary>
+        /// Kept as a raw string; its contents are not parsed here.
+        /// </summary>
         [DataMember(Name = "campaign_params", IsRequired = false, EmitDefaultValue = false)]
         public string CampaignParams { get; set; }
 
+        /// <summary>
+        /// First name of the customer that ordered the product(s)
+        /// </summary>
+        [Obsolete("Use Customer.FirstName instead")]
         [DataMember(Name = "customer_first_name", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerFirstName { get; set; }
 
+        /// <summary>
+        /// Last name of the customer that ordered the product(s)
+        /// </summary>
+        [Obsolete("Use Customer.LastName instead")]
         [DataMember(Name = "customer_last_name", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerLastName { get; set; }
 
         /// <summary>
         /// Numeric identifier, distinct from CustomerCompany which carries a name string; 0 is not
         /// serialized.
+        /// Unsigned 32-bit, matching Order.Company.
         /// </summary>
         [DataMember(Name = "company", IsRequired = false, EmitDefaultValue = false)]
         public uint Company { get; set; }
@@ -185,15 +207,31 @@ namespace SoldeRo.Dto {
         [DataMember(Name = "has_active_licenses", IsRequired = false, EmitDefaultValue = false)]
         public bool HasActiveLicenses { get; set; }
 
+        /// <summary>
+        /// Customer external reference.
+        /// </summary>
+        [Obsolete("Use Customer.Reference instead")]
         [DataMember(Name = "customer_reference", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerReference { get; set; }
 
+        /// <summary>
+        /// Company name of the customer that ordered the product(s)
+        /// </summary>
+        [Obsolete("Use Customer.CompanyName instead")]
         [DataMember(Name = "customer_company", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerCompany { get; set; }
 
+        /// <summary>
+        /// Phone number of the customer that ordered the product(s)
+        /// </summary>
+        [Obsolete("Use Customer.Phone instead")]
         [DataMember(Name = "customer_phone", IsRequired = false, EmitDefaultValue = false)]
         public string CustomerPhone { get; set; }
 
+        /// <summary>
+        /// Kept as a raw string, so structured JSON under this key would fail to deserialize into
+        /// it.
+        /// </summary>
         [DataMember(Name = "metadata_string", IsRequired = false, EmitDefaultValue = false)]
         public string Metadata { get; set; }
     }

@@ -5,16 +5,8 @@ namespace SoldeRo.Utils
     /// <summary>
     /// Thin wrappers so every timestamp parse and format in the library goes through one place.
     /// </summary>
-    internal static class DateTimeHelper
+    internal static partial class DateTimeHelper
     {
-        /// <summary>
-        /// Parses with the current culture; a null value throws, so callers must have a timestamp.
-        /// </summary>
-        public static DateTime ParseDate(string value)
-        {
-            return DateTime.Parse(value);
-        }
-
         /// <summary>
         /// Fixed sortable format with four fractional digits, for example 2000-01-02 03:04:05.1234.
         /// </summary>

@@ -15,6 +15,9 @@ namespace SoldeRo.Dto
         }
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "email")]
         public string Email { get; set; }
+        /// <summary>
+        /// Masked in the log because the key matches the password pattern.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "password")]
         public string Password { get; set; }
     }

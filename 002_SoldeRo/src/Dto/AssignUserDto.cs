@@ -4,6 +4,8 @@ namespace SoldeRo.Dto
 {
     /// <summary>
     /// Request body for assigning a licence user. Null fields are omitted from the JSON.
+    /// With EmitDefaultValue false, unset fields are left out of the JSON; a null IsManager is
+    /// omitted, not sent as false.
     /// </summary>
     [DataContract]
     class AssignUserDto
@@ -30,6 +32,9 @@ namespace SoldeRo.Dto
         public string LastName { get; set; }
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "phone_number")]
         public string Phone { get; set; }
+        /// <summary>
+        /// The logger masks this value because the key ends in "password".
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "password")]
         public string Password { get; set; }
         /// <summary>

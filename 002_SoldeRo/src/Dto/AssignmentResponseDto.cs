@@ -8,6 +8,8 @@ namespace SoldeRo.Dto
     ///  { "message": "License was successfully assigned.",
     ///   "new_password": "********" }
     /// Message and new password could be the case when new user was created. 
+    /// Reply to a user assignment; new_password is masked when logged because its key ends in
+    /// "password".
     /// </summary>
     [DataContract]
     class AssignmentResponseDto

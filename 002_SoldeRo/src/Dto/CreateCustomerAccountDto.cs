@@ -22,21 +22,39 @@ namespace SoldeRo.Dto
             Email = account.Email;
         }
 
+        /// <summary>
+        /// The unique code generated for the Customer Account.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "code")]
         public string Code { get; set; }
 
+        /// <summary>
+        /// The name of the Customer Account.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "name")]
         public string Name { get; set; }
 
+        /// <summary>
+        /// The description of the Customer Account.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "description")]
         public string Description { get; set; }
 
+        /// <summary>
+        ///The phone number of the CustomerAccount.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "phone")]
         public string Phone { get; set; }
 
+        /// <summary>
+        /// The address of the CustomerAccount.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "address")]
         public string Address { get; set; }
 
+        /// <summary>
+        /// The email of the CustomerAccount.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "email")]
         public string Email { get; set; }
     }

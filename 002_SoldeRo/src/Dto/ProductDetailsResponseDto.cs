@@ -6,7 +6,7 @@ namespace SoldeRo.Dto;
 /// Data transfer object for details about SoldeRo product.
 /// </summary>
 [DataContract]
-internal class ProductDetailsResponseDto
+internal partial class ProductDetailsResponseDto
 {
     /// <summary>
     /// Product name.
@@ -48,11 +48,5 @@ internal class ProductDetailsResponseDto
         ((ProductDetailsResponseDto)o).IsTrialAllowed == IsTrialAllowed &&
         ((ProductDetailsResponseDto)o).TrialPeriod == TrialPeriod &&
         ((ProductDetailsResponseDto)o).AuthorizationMethod == AuthorizationMethod;
-    
-    /// <summary>
-    /// Hashes only the product code, which is consistent with Equals because equal objects share
-    /// the same code. Throws NullReferenceException if ProductCode is null.
-    /// </summary>
-    public override int GetHashCode() => ProductCode.GetHashCode();
 
 }

@@ -9,9 +9,11 @@ namespace SoldeRo.Dto;
 /// null fields are left out of the JSON and an unset field cannot be told from one set to its
 /// default. The CreatedAt, UpdatedAt and ConsumptionPeriod properties are derived from the string
 /// fields on each read, not serialized.
+/// Every member is optional and omitted at its default, so false, zero and null never reach the
+/// wire when serializing.
 /// </summary>
 [DataContract]
-internal class ProductDto
+internal partial class ProductDto
 {
     /// <summary>
     /// Product ID.
@@ -27,6 +29,7 @@ internal class ProductDto
 
     /// <summary>
     /// Upgrade from product IDs.
+    /// Ids of products this one upgrades from; null when absent.
     /// </summary>
     [DataMember(Name = "upgrade_from", IsRequired = false, EmitDefaultValue = false)]
     public ulong[] UpgradeFrom { get; set; }
@@ -51,12 +54,15 @@ internal class ProductDto
 
     /// <summary>
     /// Created date in string format.
+    /// Dates arrive as raw strings and are parsed on demand.
     /// </summary>
     [DataMember(Name = "created_at", IsRequired = false, EmitDefaultValue = false)]
     public string CreatedAtStr { get; set; }
 
     /// <summary>
     /// Created date.
+    /// Throws if CreatedAtStr is not a parseable date; parsing uses the current
+    /// culture.
     /// </summary>
     public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
 
@@ -68,6 +74,7 @@ internal class ProductDto
 
     /// <summary>
     /// Updated date.
+    /// Same rule as CreatedAt: malformed text throws on read.
     /// </summary>
     public DateTime UpdatedAt => DateTimeHelper.ParseDate(UpdatedAtStr);
 
@@ -97,12 +104,14 @@ internal class ProductDto
 
     /// <summary>
     /// Trial days.
+    /// Because zero is not emitted, a trial length of zero is sent as no value at all.
     /// </summary>
     [DataMember(Name = "trial_days", IsRequired = false, EmitDefaultValue = false)]
     public int TrialDays { get; set; }
 
     /// <summary>
     /// Max activations.
+    /// Nullable so an unset limit stays distinct from zero; null is omitted.
     /// </summary>
     [DataMember(Name = "max_activations", IsRequired = false, EmitDefaultValue = false)]
     public int? MaxActivations { get; set; }
@@ -181,6 +190,7 @@ internal class ProductDto
 
     /// <summary>
     /// Max consumptions.
+    /// A limit of zero is omitted on output, same as an unset limit.
     /// </summary>
     [DataMember(Name = "max_consumptions", IsRequired = false, EmitDefaultValue = false)]
     public long MaxConsumptions { get; set; }
@@ -217,12 +227,14 @@ internal class ProductDto
 
     /// <summary>
     /// Consumption period in string format.
+    /// Stored as text so unknown period names from the service still deserialize.
     /// </summary>
     [DataMember(Name = "consumption_period", IsRequired = false, EmitDefaultValue = false)]
     public string ConsumptionPeriodStr { get; set; }
 
     /// <summary>
     /// Consumption period.
+    /// Falls back to None when the parser returns null, so callers always get an enum value.
     /// </summary>
     public ConsumptionPeriod ConsumptionPeriod => ConsumptionPeriodExtensions.FromString(ConsumptionPeriodStr);
 
@@ -240,6 +252,7 @@ internal class ProductDto
 
     /// <summary>
     /// Metadata.
+    /// Wire name is metadata_string; the value is kept as an unparsed string.
     /// </summary>
     [DataMember(Name = "metadata_string", IsRequired = false, EmitDefaultValue = false)]
     public string Metadata { get; set; }

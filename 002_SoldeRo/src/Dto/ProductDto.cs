@@ -8,12 +8,10 @@ namespace SoldeRo.Dto
     /// Product record as returned by the service; Type stays a string and is converted to an enum
     /// when a Product is built.
     /// </summary>
-    public class ProductDto
+    internal partial class ProductDto
     {
         [JsonProperty("id")]
         public ulong ID { get; set; }
-        [JsonProperty("name")]
-        public string Name { get; set; }
         [JsonProperty("type")]
         public string Type { get; set; }
         [JsonProperty("version_format")]
@@ -30,10 +28,6 @@ namespace SoldeRo.Dto
         /// </summary>
         [JsonProperty("download_url")]
         public string DownloadUrl { get; set; }
-        [JsonProperty("created_at")]
-        public DateTime CreatedAt { get; set; }
-        [JsonProperty("updated_at")]
-        public DateTime UpdatedAt { get; set; }
 
         /// <summary>
         /// Null if the key is absent; an empty array gives an empty list.

@@ -9,8 +9,7 @@ namespace SoldeRo.Dto;
 /// valid duration and the floating fields have no EmitDefaultValue = false, so they are always
 /// written, even when null or false.
 /// </summary>
-[DataContract]
-internal class ProductFeatureDto
+internal partial class ProductFeatureDto
 {
     /// <summary>
     /// Builds the request shape from a ProductFeature. Dates, period and duration that are at their
@@ -52,39 +51,10 @@ internal class ProductFeatureDto
     }
 
     /// <summary>
-    /// Product feature ID.
-    /// </summary>
-    [DataMember(Name = "id", EmitDefaultValue = false)]
-    public uint Id { get; set; }
-
-    /// <summary>
-    /// Feature code.
-    /// </summary>
-    [DataMember(Name = "code")]
-    public string Code { get; set; }
-
-    /// <summary>
-    /// Feature Name.
-    /// </summary>
-    [DataMember(Name = "name", IsRequired = false, EmitDefaultValue = false)]
-    public string Name { get; set; }
-
-    /// <summary>
-    /// Date of creation in string format.
-    /// </summary>
-    [DataMember(Name = "created_at", IsRequired = false, EmitDefaultValue = false)]
-    public string CreatedAtStr { get; set; }
-
-    /// <summary>
     /// Creation date.
+    /// Throws when CreatedAtStr is unparseable.
     /// </summary>
     public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
-
-    /// <summary>
-    /// Date of update in string format.
-    /// </summary>
-    [DataMember(Name = "updated_at", IsRequired = false, EmitDefaultValue = false)]
-    public string UpdatedAtStr { get; set; }
 
     /// <summary>
     /// Update date.
@@ -92,116 +62,16 @@ internal class ProductFeatureDto
     public DateTime UpdatedAt => DateTimeHelper.ParseDate(UpdatedAtStr);
 
     /// <summary>
-    /// Type of product feature.
-    /// </summary>
-    [DataMember(Name = "feature_type")]
-    public string Type { get; set; }
-
-    /// <summary>
-    /// Max consumptions.
-    /// </summary>
-    [DataMember(Name = "max_consumption", IsRequired = false, EmitDefaultValue = false)]
-    public long MaxConsumptions { get; set; }
-
-    /// <summary>
-    /// Allow overages.
-    /// </summary>
-    [DataMember(Name = "allow_overages", IsRequired = false, EmitDefaultValue = false)]
-    public bool AllowOverages { get; set; }
-
-    /// <summary>
-    /// Max overages.
-    /// </summary>
-    [DataMember(Name = "max_overages", IsRequired = false, EmitDefaultValue = false)]
-    public long MaxOverages { get; set; }
-
-    /// <summary>
-    /// Consumption reset.
-    /// </summary>
-    [DataMember(Name = "reset_consumption", IsRequired = false, EmitDefaultValue = false)]
-    public bool ResetConsumption { get; set; }
-
-    /// <summary>
-    /// Consumption period in string format.
-    /// </summary>
-    [DataMember(Name = "consumption_period", IsRequired = false, EmitDefaultValue = false)]
-    public string ConsumptionPeriodStr { get; set; }
-
-    /// <summary>
     /// Consumption period.
+    /// Unrecognized or missing period text yields None.
     /// </summary>
     public ConsumptionPeriod ConsumptionPeriod => ConsumptionPeriodExtensions.FromString(ConsumptionPeriodStr);
 
     /// <summary>
-    /// Expiry date in string format.
-    /// </summary>
-    [DataMember(Name = "expiry_date", IsRequired = false, EmitDefaultValue = false)]
-    public string ExpiryDateStr { get; set; }
-
-    /// <summary>
     /// Expiry date.
+    /// A missing expiry date reads as DateTime.MaxValue, so check ExpiryDateStr first.
     /// </summary>
     public DateTime ExpiryDate => DateTimeHelper.ParseDate(ExpiryDateStr);
-
-    /// <summary>
-    /// Product ID.
-    /// </summary>
-    [DataMember(Name = "product", IsRequired = false, EmitDefaultValue = false)]
-    public ulong Product { get; set; }
-
-    /// <summary>
-    /// Signifies if entity was marked as deleted.
-    /// </summary>
-    [DataMember(Name = "is_deleted", IsRequired = false, EmitDefaultValue = false)]
-    public bool IsDeleted { get; set; }
-
-    /// <summary>
-    /// Metadata.
-    /// </summary>
-    [DataMember(Name = "metadata_string", IsRequired = false, EmitDefaultValue = false)]
-    public string Metadata { get; set; }
-
-    /// <summary>
-    /// Allow unlimited consumptions.
-    /// </summary>
-    [DataMember(Name = "allow_unlimited_consumptions")]
-    public bool AllowUnlimitedConsumptions { get; set; }
-
-    /// <summary>
-    /// Allow negative consumptions.
-    /// </summary>
-    [DataMember(Name = "allow_negative_consumptions")]
-    public bool AllowNegativeConsumptions { get; set; }
-
-    /// <summary>
-    /// Valid duration.
-    /// </summary>
-    [DataMember(Name = "valid_duration")]
-    public string ValidDuration { get; set; }
-
-    /// <summary>
-    /// Is floating?
-    /// </summary>
-    [DataMember(Name = "is_floating")]
-    public bool IsFloating { get; set; }
-
-    /// <summary>
-    /// Is floating cloud?
-    /// </summary>
-    [DataMember(Name = "if_floating_cloud")]
-    public bool IsFloatingCloud { get; set; }
-
-    /// <summary>
-    /// Floating timeout.
-    /// </summary>
-    [DataMember(Name = "floating_timeout")]
-    public int? FloatingTimeout { get; set; }
-
-    /// <summary>
-    /// Floating users.
-    /// </summary>
-    [DataMember(Name = "floating_users")]
-    public int FloatingUsers { get; set; }
 
     /// <summary>
     /// Maps a unit to its one-letter suffix. None and any unknown value give an empty suffix, so

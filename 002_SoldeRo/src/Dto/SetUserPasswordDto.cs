@@ -4,6 +4,7 @@ namespace SoldeRo.Dto
 {
     /// <summary>
     /// Body for setting a user's password. A null password is omitted from the JSON.
+    /// The password is masked in the log by the "password" key rule.
     /// </summary>
     [DataContract]
     class SetUserPasswordDto

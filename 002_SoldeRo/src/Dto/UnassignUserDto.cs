@@ -13,6 +13,9 @@ namespace SoldeRo.Dto
         {
             LicenseUserId = id;
         }
+        /// <summary>
+        /// A zero id counts as the default value and is not sent at all.
+        /// </summary>
         [DataMember(EmitDefaultValue = false, IsRequired = false, Name = "license_user_id")]
         public UInt64 LicenseUserId { get; set; }
     }

@@ -33,6 +33,10 @@ namespace SoldeRo.Http
         protected readonly IHandleError _errorHandler;
         protected readonly IWebProxy _proxy;
 
+        /// <summary>
+        /// Subclasses build the request with its headers and authentication; every call in this
+        /// class goes through it.
+        /// </summary>
         protected abstract HttpWebRequest CreateRequest(string url, string method);
 
         public BaseClient(ManagementConfiguration configuration, IHandleError errorHandler)
@@ -41,6 +45,8 @@ namespace SoldeRo.Http
             // HttpWebRequest in the application.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
+            // These are process-wide settings: they change every ServicePointManager connection in
+            // the application, not only this request.
             if (ServicePointManager.DefaultConnectionLimit < MinConnections)
             {
                 ServicePointManager.DefaultConnectionLimit = MinConnections;
@@ -105,6 +111,39 @@ namespace SoldeRo.Http
         {
             // A string has no DataMember properties, so the URL is sent without a query string.
             return Get(requestlUrl, "");
+        }
+
+        /// <summary>
+        /// GET for paged replies: the body comes back together with the count that the server
+        /// reports in the X-Total-Count header (0 when the header is missing). Errors take the
+        /// same path as Get.
+        /// </summary>
+        public PagedResponse GetPaged(string requestUrl)
+        {
+            try
+            {
+                Logger.LogRequest(requestUrl.Replace('_', ' '), null);
+
+                HttpWebRequest request = CreateRequest(requestUrl, "GET");
+                CheckConnection(request.Proxy);
+                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+
+                var statusCode = (int)response.StatusCode;
+                string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
+
+                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+
+                if (statusCode >= 200 && statusCode < 300)
+                {
+                    int.TryParse(response.Headers[PagedResponse.TotalCountHeader], out int totalCount);
+                    return new PagedResponse(responseParams, totalCount);
+                }
+            }
+            catch (Exception e)
+            {
+                HandleExceptionOnResponse(e);
+            }
+            return null;
         }
 
         public string Delete(string requestUrl)
@@ -241,6 +280,8 @@ namespace SoldeRo.Http
 
         public string Post<RequestDto>(string requestUrl, RequestDto dto)
         {
+            // Serializes once for the body and again inside the log helper, which masks password
+            // fields.
             string json = GetJsonString(dto);
 
             // Rename Metadata
@@ -301,6 +342,8 @@ namespace SoldeRo.Http
                 }
             }
 
+            // Only HTTP failures that carry a response body are turned into typed errors; other
+            // exceptions fall through here untouched.
             if (_errorHandler == null || response == null)
             {
                 WriteToLog(originException);
@@ -313,6 +356,8 @@ namespace SoldeRo.Http
             try
             {
                 var stream = response.GetResponseStream();
+                // The error body must be valid JSON for ErrorDto, or ReadObject throws
+                // before any handler runs.
                 errorDto = (Dto.ErrorDto)ser.ReadObject(stream);
                 // A body with neither a code nor a message counts as unparsed, and the raw text is
                 // used below. A missing status is filled in from the HTTP response.
@@ -324,6 +369,8 @@ namespace SoldeRo.Http
                     }
                     else if (errorDto.StatusCode == default(HttpStatusCode))
                     {
+                        // The HTTP status is stored on the DTO because the handler controller picks
+                        // its handler by this code.
                         errorDto.StatusCode = response.StatusCode;
                     }
                 }
@@ -353,6 +400,9 @@ namespace SoldeRo.Http
         /// </summary>
         protected string GetUrlWithParams<RequestDto>(string requestUrl, RequestDto dto)
         {
+            // From the other part's copy of this method (not how this one works):
+            // DTO types are sent as a JSON query value; primitive types from System are appended
+            // as a limit parameter using "&", which assumes the URL already holds a "?".
             var properties = dto.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).
              Where(p => p.GetCustomAttributes(typeof(DataMemberAttribute), true).Count() > 0);
 
@@ -387,6 +437,7 @@ namespace SoldeRo.Http
         }
 
         /// <summary>
+        /// Logging re-serializes the dto so the logger can mask password fields in the text.
         /// Only this overload checks IsLoggingEnabled. The verb methods call Logger directly.
         /// </summary>
         protected void WriteToLog<RequestDto>(string requestUrl, RequestDto dto)
@@ -437,6 +488,9 @@ namespace SoldeRo.Http
                 return;
             }
 
+            // Probe request to the API root with the configured timeout; any failure at all is
+            // reported as no connection.
+
             // Network check
             try
             {
@@ -470,10 +524,16 @@ namespace SoldeRo.Http
             }
             catch (Exception e)
             {
+                // From the other part's copy of this method (here the cause is kept as inner):
+                // The cause is logged first because the exception thrown here carries no inner
+                // exception.
                 throw new NetworkException(e);
             }
         }
 
+        /// <summary>
+        /// Same request path as Post, with the method switched to PATCH.
+        /// </summary>
         public string Patch(string requestUrl, string dto)
         {
             try

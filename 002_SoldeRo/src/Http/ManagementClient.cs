@@ -1,7 +1,4 @@
 using SoldeRo.ErrorHandler;
-using SoldeRo.Exceptions;
-using SoldeRo.Model;
-using SoldeRo.Util;
 using System.IO;
 using System.Net;
 using static SoldeRo.Http.BaseClient;
@@ -39,6 +36,14 @@ namespace SoldeRo.Http
       request.Method = method;
       request.ContentType = "application/json";
 
+      // From the other part's copy of this method, which also asked for compressed replies
+      // (this one does not):
+      // The server may compress replies; automatic decompression hands the readers plain
+      // text.
+
+      // From the other part's copy of this method (here Timeout is set below):
+      // Applies the same timeout to stream reads and writes; CreateRequest sets no overall
+      // Timeout, so only CheckConnection sets one.
       if (_configuration.NetworkTimeout != 0)
       {
         // NetworkTimeout is in seconds, so 30 becomes 30000 milliseconds; zero keeps the default
@@ -65,6 +70,8 @@ namespace SoldeRo.Http
 
       }
 
+      // Every request carries the license token from the configuration; an empty token will
+      // be rejected by the server.
       request.Headers.Add(HttpRequestHeader.Authorization, CreateAuthorizationHeader());
       return request;
     }

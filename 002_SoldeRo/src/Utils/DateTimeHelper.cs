@@ -2,7 +2,7 @@ using System;
 
 namespace SoldeRo.Utils
 {
-    internal static class DateTimeHelper
+    internal static partial class DateTimeHelper
     {
         public static DateTime ParseDate(string value)
         {
@@ -15,13 +15,6 @@ namespace SoldeRo.Utils
 
             // Parses with the current culture. Text that cannot be parsed throws FormatException.
             return DateTime.Parse(value);
-        }
-
-        public static string GetCurrentUTCDateTime()
-        {
-            // Uses the round-trip "O" format: ISO 8601 with seven fractional digits and a trailing
-            // Z for UTC.
-            return DateTime.UtcNow.ToString("O");
         }
     }
 }

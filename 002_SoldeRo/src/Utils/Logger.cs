@@ -9,15 +9,30 @@ namespace SoldeRo.Utils
     /// Appends diagnostic entries to SoldeRoLog.txt in LogFolder. Nothing is written while
     /// LogFolder is null or IsDisabled is set.
     /// </summary>
-    internal class Logger
+    internal partial class Logger
     {
+        /// <summary>
+        /// The log always uses this name inside LogFolder; only the folder can be changed.
+        /// </summary>
         public const string LogFileName = "SoldeRoLog.txt";
+
+        /// <summary>
+        /// Folder where the log file will be written
+        /// </summary>
         public static string LogFolder { get; set; }
+
+        /// <summary>
+        /// When true, every Log method returns at once and nothing is written.
+        /// </summary>
         public static bool IsDisabled { get; set; }
 
         /// <summary>
         /// Get the full path to the log file
         /// </summary>
+        /// <remarks>
+        /// In the other part's copy, which had no null check:
+        /// Combines the folder with the fixed file name; a null LogFolder throws here.
+        /// </remarks>
         public static string LogFilePath()
         {
             // A null folder means logging is off, and every writer treats a null path as "skip".
@@ -54,6 +69,11 @@ namespace SoldeRo.Utils
         /// <summary>
         /// Log request for debugging purposes
         /// </summary>
+        /// <remarks>
+        /// The details are appended after a colon only when given, so a bare URL logs without a
+        /// trailing colon.
+        /// Here the separator is ", data - ".
+        /// </remarks>
         public static void LogRequest(string request, string requestDetails = null)
         {
             if (IsDisabled)
@@ -85,6 +105,10 @@ namespace SoldeRo.Utils
         /// <summary>
         /// Log response for debugging purposes
         /// </summary>
+        /// <remarks>
+        /// In the other part's copy, which wrote ":" and the body:
+        /// The colon is always added, even when the body is null or empty.
+        /// </remarks>
         public static void LogResponse(int responseCode, string responseBody)
         {
             if (IsDisabled)
@@ -154,6 +178,7 @@ namespace SoldeRo.Utils
                     return;
                 }
                 WriteStamp(logger);
+                // Writes type, message and stack trace in a single entry.
                 WriteException(logger, ex);
                 // Writes the whole inner exception chain, one line for each level.
                 Exception inner = ex.InnerException;
@@ -176,6 +201,11 @@ namespace SoldeRo.Utils
             {
                 return;
             }
+            // Opens, appends and closes the file on every entry, so no handle stays open
+            // between writes.
+            // (The other part's copy did not swallow write failures:)
+            // Any IO failure is rethrown with a message about folder permissions, keeping the
+            // original exception as the inner one.
             lock (_lock)
             {
                 StreamWriter logger = OpenLog();

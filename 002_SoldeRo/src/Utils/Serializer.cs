@@ -5,6 +5,10 @@ using System.Text;
 
 namespace SoldeRo.Utils
 {
+    /// <summary>
+    /// JSON is produced by DataContractJsonSerializer, so member names come from the DataMember
+    /// attributes.
+    /// </summary>
     internal static class Serializer
     {
         /// <summary>
@@ -21,6 +25,9 @@ namespace SoldeRo.Utils
                 var buffer = memoryStream.ToArray();
                 // With base64Encode set, the UTF-8 JSON bytes are returned as Base64 text instead
                 // of as a string.
+                // (The other part's copy went through text first:)
+                // The serializer writes UTF-8 bytes; they are decoded back to a string before any
+                // optional Base64 step.
                 if (base64Encode)
                     return Convert.ToBase64String(buffer);
                 return Encoding.UTF8.GetString(buffer);
@@ -41,6 +48,8 @@ namespace SoldeRo.Utils
             }
 
             byte[] buffer;
+            // The Base64 flag must match the one used when serializing, or the bytes will not
+            // parse as JSON.
             // Decoding errors are not wrapped here. Bad Base64 throws FormatException, and bad
             // JSON throws a serialization exception.
             if (base64Decode)
