@@ -20,5 +20,9 @@ namespace SoldeRo
         /// Initializes the service with the configuration; ManagementService calls it on every service it hands out.
         /// </summary>
         void Initialize(ManagementConfiguration configuration);
+
+        bool IsInitialized();
+
+        bool IsOnline(bool throwExceptions = false);
     }
 }
