@@ -196,6 +196,7 @@ sealed class Store
             // The library's serializer writes null for members it leaves unset: null means "not given".
             if (key is "id" or "include_metadata_string" || value == null) continue;
             var link = Specs[col].Links.FirstOrDefault(l => l.Field == key);
+            if (link.Target != null && value is JsonValue && Blank(value)) continue;   // and 0 for an id it leaves unset
             if (link.Target != null && Ids(value).FirstOrDefault(i => Get(link.Target, i) == null) is > 0 and var missing)
                 throw Bad($"{key}: there is no {link.Target} record {missing}.");
             rec[key] = value?.DeepClone();
@@ -293,6 +294,20 @@ sealed class Store
             var path = key.Split("__").ToList();
             var op = path.Count > 1 && Ops.Contains(path[^1]) ? path[^1] : "exact";
             if (op != "exact" || path[^1] == "exact") path.RemoveAt(path.Count - 1);
+            // Customers also filter on what hangs on them: their labels (by id or name) and the licenses they own.
+            if (col == "customers" && path is ["label"] or ["license"] && want is not ("" or "0"))
+            {
+                recs = recs.Where(r => Keep(path[0] == "license" ? Where("licenses", "customer", Id(r)).Select(l => Text(l["id"])).ToList()
+                    : Objects(r["labels"]).SelectMany(l => new[] { Text(l["label_id"]), Text(l["label"]) }).ToList(), op, want)).ToList();
+                continue;
+            }
+            // License users filter on the orders they manage (kept on the orders) and on their phone number as "phone".
+            if (col == "license-users" && path is ["managing_orders"] or ["phone"] && want.Length > 0)
+            {
+                recs = recs.Where(r => Keep(path[0] == "phone" ? new List<string?> { Text(r["phone_number"]) }
+                    : All("orders").Where(o => Ids(o["managers"]).Contains(Id(r))).Select(o => Text(o["id"])).ToList(), op, want)).ToList();
+                continue;
+            }
             // A name no record has is ignored, and so are "" and 0: the library sends 0 for an id it leaves unset.
             if (want.Length == 0 || (want == "0" && op == "exact") || !recs.Any(r => Walk(r, path, 0, true).Any())) continue;
             recs = recs.Where(r => Keep(Walk(r, path, 0, false).Select(Text).ToList(), op, want)).ToList();
@@ -540,7 +555,12 @@ sealed class Store
             Remove("customers", other);
             return Msg($"Customer {Id(other)} merged into customer {r.Id}.");
         };
-        actions["POST devices/#/reset"] = r => Change("devices", r.Id, "reset", d => { d["device_active"] = false; d["time_deactivated"] = Now(); });
+        // A reset ends the device's activation and deletes its device variables.
+        actions["POST devices/#/reset"] = r => Change("devices", r.Id, "reset", d =>
+        {
+            d["device_active"] = false; d["time_deactivated"] = Now();
+            foreach (var v in Where("device-variables", "device", r.Id).ToList()) Remove("device-variables", v);
+        });
         actions["POST devices/#/blacklist"] = r => Change("devices", r.Id, "blacklisted", d => { d["blacklisted"] = true; d["device_active"] = false; });
         actions["POST devices/#/borrow"] = r =>
         {

@@ -10,12 +10,10 @@ namespace SoldeRo
    public  class ListInstallationFilesRequestDto: BaseListDto
    {
       /// <summary>
-      /// The key is "Product" with a capital P, unlike the lowercase keys elsewhere. A value of 0
+      /// The key is "product", as in the other requests. A value of 0
       /// is not sent.
-      /// The member name here is capitalized, unlike the lowercase names in the other requests,
-      /// and the wire name is taken exactly as written.
       /// </summary>
-      [DataMember(Name="Product",IsRequired=false,EmitDefaultValue= false)]
+      [DataMember(Name="product",IsRequired=false,EmitDefaultValue= false)]
       public ulong Product { get; set; }
 
    }

@@ -17,8 +17,6 @@ namespace SoldeRo
 	   /// <summary>
 	   /// Each access builds a new instance prefixed with "-". For example,
 	   /// Hostname.Descending.Value is "-hostname". Chaining adds another "-" each time.
-	   /// Each read of Descending prepends another "-", so reading it twice gives "--hostname"
-	   /// instead of "-hostname".
 	   /// </summary>
 	   public OrderDevicesBy Descending { get => new OrderDevicesBy($"-{this.Value}"); }
 

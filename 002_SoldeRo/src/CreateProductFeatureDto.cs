@@ -23,7 +23,8 @@ namespace SoldeRo
         /// <summary>
         /// Not a DataMember, so this is never serialized by the contract serializer. Only
         /// ConsumptionPeriodStr reaches the payload.
+        /// It starts at None, so an unset period is left out.
         /// </summary>
-        public ConsumptionPeriod ConsumptionPeriod { get; set; }
+        public ConsumptionPeriod ConsumptionPeriod { get; set; } = ConsumptionPeriod.None;
     }
 }

@@ -27,13 +27,6 @@ namespace SoldeRo
         /// <param name="count"> out argument, total number of customers </param>
         public Customer[] ListCustomers(ListCustomersRequestDto dto, out uint Count)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // Every public call below checks initialization first, so a service whose Initialize
-            // probe failed throws NOT_INITIALIZED before any request is sent.
-            // Count sets both the array size and the loop bound, so the returned array always has
-            // exactly Count entries.
-            // Library exceptions pass through as they are; any other failure, such as malformed
-            // JSON, is wrapped below.
             var ret = _managementService.ListCustomers(dto, out Count);
             // Only Count decides what is returned, so the result can hold fewer items than Count
             // when results are paged.
@@ -106,9 +99,6 @@ namespace SoldeRo
         /// <returns> CustomerAccount </returns>
         public CustomerAccount CreateCustomerAccount(CustomerAccount account)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // The public object is unwrapped into the service type before sending, and the reply
-            // is wrapped back into a new object.
             var ret = _managementService.CreateCustomerAccount(account);
             if (ret != null)
             {
@@ -190,11 +180,6 @@ namespace SoldeRo
         /// <param name="label"> CustomerLabel </param>
         public void DeleteCustomerLabel(CustomerLabel label)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // Unlike the other methods, this one neither checks initialization nor wraps foreign
-            // exceptions.
-            // Any status other than 200 is reported as UNABLE_TO_CONNECT, even when the server was
-            // reached.
             _managementService.DeleteCustomerLabel(label);
         }
 
@@ -215,9 +200,6 @@ namespace SoldeRo
         /// <param name="customerId"> Customer ID </param>
         public void AddLabelToCustomer(uint labelId, ulong customerId)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // The anonymous type's property names become the payload keys, so renaming them
-            // changes what the server receives.
             var dto = new AddCustomerLabelDto
             {
                 Customer = customerId,
@@ -242,9 +224,6 @@ namespace SoldeRo
         /// <param name="dto"> CreateCustomerDto </param>
         public Customer CreateCustomer(CreateCustomerDto dto)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // This check accepts any status up to and including 200 and rejects anything above it,
-            // so 201 Created counts as a failure.
             var ret = _managementService.CreateCustomer(dto);
             if (ret != null)
             {
@@ -260,8 +239,6 @@ namespace SoldeRo
         /// <param name="customerId"> Customer ID </param>
         public string DeleteCustomer(ulong customerId)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // The status code is read but not checked; the server's message is returned as it is.
             return _managementService.DeleteCustomer(customerId);
         }
 

@@ -78,8 +78,6 @@ namespace SoldeRo
         /// <param name="deviceId"> Device ID </param>
         public string ResetDevice(ulong deviceId)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // Reset, borrow and blacklist send the device ID wrapped in the same ID object.
             return _managementService.ResetDevice(deviceId);
         }
 
@@ -92,11 +90,6 @@ namespace SoldeRo
         /// <param name="borrowUntil"> Borrow exact time in UTC </param>
         public System.DateTime BorrowDevice(ulong deviceId, System.DateTime? borrowUntil = null)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // When borrowUntil is null the server picks the end time; only a value given here is
-            // sent as borrow_until.
-            // The response is parsed as a date with the current culture; text that does not parse
-            // ends up as a wrapped SoldeRoException.
             return _managementService.BorrowDevice(deviceId, borrowUntil);
         }
 
@@ -116,9 +109,6 @@ namespace SoldeRo
         /// <param name="dto"> CreateDeviceVariableDto </param>
         public DeviceVariable CreateDeviceVariable(CreateDeviceVariableDto dto)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // Creation succeeds only on 201 Created; update and delete expect 200 OK instead.
-            // The result is built from the OK message JSON instead of the HTTP response body.
             var dVariableDto = _managementService.CreateDeviceVariable(dto);
 
             return new DeviceVariable
@@ -139,7 +129,6 @@ namespace SoldeRo
         /// <param name="variableId"> Variable ID </param>
         public DeviceVariable UpdateDeviceVariable(CreateDeviceVariableDto dto, uint variableId)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
             // This overload passes the variable ID separately from the dto.
             var dVariableDto = _managementService.UpdateDeviceVariable(dto, variableId);
 
@@ -159,9 +148,6 @@ namespace SoldeRo
         /// <param name="variableId"> Device variable ID </param>
         public string DeleteDeviceVariable(uint variableId)
         {
-            // Notes of the former implementation, which went with its Call/Service layer:
-            // On success the returned text comes from the OK message code, not from the server's
-            // reply.
             return _managementService.DeleteDeviceVariable(variableId);
         }
     }

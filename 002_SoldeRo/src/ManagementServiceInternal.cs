@@ -278,9 +278,9 @@ namespace SoldeRo
         /// </summary>
         public void RemoveCustomerLabel(CustomerLabel label)
         {
-            // Addresses clabels by label.ID, whereas UpdateCustomerLabel and DeleteCustomerLabel
-            // use label.LabelId.
-            this._webApiClient.Delete("clabels/" + label.ID);
+            // Addresses clabels by label.LabelId, as UpdateCustomerLabel and DeleteCustomerLabel
+            // do: on a label read from a customer, label.ID is not the label's id.
+            this._webApiClient.Delete("clabels/" + label.LabelId);
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using Newtonsoft.Json;
+using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto
 {
@@ -12,7 +12,7 @@ namespace SoldeRo.Dto
         /// <summary>
         /// Deserialized here but not copied onto Order by its record constructor.
         /// </summary>
-        [JsonProperty("prevent_vm")]
+        [DataMember(Name = "prevent_vm", IsRequired = false, EmitDefaultValue = false)]
         public bool PreventVm { get; set; }
     }
 }

@@ -26,9 +26,6 @@ namespace SoldeRo.Http
         /// </summary>
         public const int MinConnections = 25;
 
-        private static readonly Regex SecretFieldPattern =
-            new Regex("\"(password|new_password)\"\\s*:\\s*\"(?:[^\"\\\\]|\\\\.)*\"", RegexOptions.Compiled);
-
         protected readonly ManagementConfiguration _configuration;
         protected readonly IHandleError _errorHandler;
         protected readonly IWebProxy _proxy;
@@ -86,7 +83,7 @@ namespace SoldeRo.Http
                 var statusCode = (int)response.StatusCode;
                 string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
-                Logger.LogResponse(statusCode, responseParams);
+                LogResponse(statusCode, responseParams);
 
                 if (statusCode >= 200 && statusCode < 300)
                 {
@@ -122,7 +119,7 @@ namespace SoldeRo.Http
         {
             try
             {
-                Logger.LogRequest(requestUrl.Replace('_', ' '), null);
+                LogRequest(requestUrl, null);
 
                 HttpWebRequest request = CreateRequest(requestUrl, "GET");
                 CheckConnection(request.Proxy);
@@ -131,7 +128,7 @@ namespace SoldeRo.Http
                 var statusCode = (int)response.StatusCode;
                 string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
-                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+                LogResponse(statusCode, responseParams);
 
                 if (statusCode >= 200 && statusCode < 300)
                 {
@@ -150,7 +147,7 @@ namespace SoldeRo.Http
         {
             try
             {
-                Logger.LogRequest(requestUrl.Replace('_', ' '), null);
+                LogRequest(requestUrl, null);
 
                 var request = CreateRequest(requestUrl, "DELETE");
                 CheckConnection(request.Proxy);
@@ -159,7 +156,7 @@ namespace SoldeRo.Http
                 var statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
-                Logger.LogResponse(statusCode, responseParams);
+                LogResponse(statusCode, responseParams);
 
                 if (statusCode >= 200 && statusCode < 300)
                 {
@@ -179,7 +176,7 @@ namespace SoldeRo.Http
             {
                 // The body is masked only in the log; the unmasked dto is what gets written to the
                 // request.
-                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(dto));
+                LogRequest(requestUrl, dto);
 
                 var request = CreateRequest(requestUrl, "POST");
                 CheckConnection(request.Proxy);
@@ -194,7 +191,7 @@ namespace SoldeRo.Http
                 int statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
-                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+                LogResponse(statusCode, responseParams);
 
                 if (statusCode >= 200 && statusCode < 300)
                 {
@@ -304,13 +301,13 @@ namespace SoldeRo.Http
         {
             try
             {
-                Logger.LogRequest("check is service online", null);
+                LogRequest("check is service online", null);
 
                 var request = CreateRequest("", "HEAD");
                 CheckConnection(request.Proxy);
                 var response = (HttpWebResponse)request.GetResponse();
 
-                Logger.LogResponse((int)response.StatusCode, null);
+                LogResponse((int)response.StatusCode, null);
             }
             catch (Exception e)
             {
@@ -352,10 +349,12 @@ namespace SoldeRo.Http
 
             Dto.ErrorDto errorDto = null;
             var ser = new DataContractJsonSerializer(typeof(Dto.ErrorDto));
+            // Read once: the response stream cannot be rewound for the raw text below.
+            string responseContent = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
             try
             {
-                var stream = response.GetResponseStream();
+                var stream = new MemoryStream(Encoding.UTF8.GetBytes(responseContent));
                 // The error body must be valid JSON for ErrorDto, or ReadObject throws
                 // before any handler runs.
                 errorDto = (Dto.ErrorDto)ser.ReadObject(stream);
@@ -381,8 +380,6 @@ namespace SoldeRo.Http
             }
             if (errorDto == null)
             {
-                response.GetResponseStream().Position = 0;
-                string responseContent = new StreamReader(response.GetResponseStream()).ReadToEnd();
                 errorDto = new Dto.ErrorDto()
                 {
                     StatusCode = response.StatusCode,
@@ -437,14 +434,14 @@ namespace SoldeRo.Http
         }
 
         /// <summary>
-        /// Logging re-serializes the dto so the logger can mask password fields in the text.
-        /// Only this overload checks IsLoggingEnabled. The verb methods call Logger directly.
+        /// Logging re-serializes the dto so the logger can mask password fields in the text; nothing
+        /// is serialized while logging is off.
         /// </summary>
         protected void WriteToLog<RequestDto>(string requestUrl, RequestDto dto)
         {
             if (_configuration.IsLoggingEnabled)
             {
-                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(GetJsonString(dto)));
+                LogRequest(requestUrl, GetJsonString(dto));
             }
         }
 
@@ -464,16 +461,24 @@ namespace SoldeRo.Http
         }
 
         /// <summary>
-        /// Replaces the string value of "password" and "new_password" keys, including values with
-        /// escaped quotes. Example: {"password":"a\"b"} becomes {"password":"***"}.
+        /// The verbs log through these two, so a client whose configuration has logging off writes
+        /// nothing even while another configuration has pointed the logger at a folder. The logger
+        /// masks password values.
         /// </summary>
-        private static string MaskSecrets(string content)
+        private void LogRequest(string requestUrl, string details)
         {
-            if (string.IsNullOrEmpty(content))
+            if (_configuration.IsLoggingEnabled)
             {
-                return content;
+                Logger.LogRequest(requestUrl.Replace('_', ' '), details);
             }
-            return SecretFieldPattern.Replace(content, "\"$1\":\"***\"");
+        }
+
+        private void LogResponse(int statusCode, string body)
+        {
+            if (_configuration.IsLoggingEnabled)
+            {
+                Logger.LogResponse(statusCode, body);
+            }
         }
 
         /// <summary>
@@ -538,7 +543,7 @@ namespace SoldeRo.Http
         {
             try
             {
-                Logger.LogRequest(requestUrl.Replace('_', ' '), MaskSecrets(dto));
+                LogRequest(requestUrl, dto);
 
                 var request = CreateRequest(requestUrl, "PATCH");
                 CheckConnection(request.Proxy);
@@ -552,7 +557,7 @@ namespace SoldeRo.Http
                 int statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
-                Logger.LogResponse(statusCode, MaskSecrets(responseParams));
+                LogResponse(statusCode, responseParams);
 
                 if (statusCode >= 200 && statusCode < 300)
                 {

@@ -97,7 +97,7 @@ namespace SoldeRo.Utils
                 {
                     s += ", data - " + requestDetails;
                 }
-                logger.WriteLine(s);
+                logger.WriteLine(HideSecrets(s));
                 logger.Close();
             }
         }
@@ -128,7 +128,7 @@ namespace SoldeRo.Utils
                 {
                     s += ", data - " + responseBody;
                 }
-                logger.WriteLine(s);
+                logger.WriteLine(HideSecrets(s));
                 // The blank line closes a request/response pair in the file.
                 logger.WriteLine();
                 logger.Close();
@@ -151,10 +151,10 @@ namespace SoldeRo.Utils
                     return;
                 }
                 WriteStamp(logger);
-                logger.WriteLine("Exception encountered: {0}, {1}", name, msg);
+                logger.WriteLine("Exception encountered: {0}, {1}", name, HideSecrets(msg));
                 if (details != null)
                 {
-                    logger.WriteLine("Exception details: " + details);
+                    logger.WriteLine("Exception details: " + HideSecrets(details));
                 }
                 logger.WriteLine();
                 logger.Close();
