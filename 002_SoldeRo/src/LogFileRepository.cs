@@ -18,8 +18,6 @@ namespace SoldeRo
         /// <returns></returns>
         public static string GetLogFilePath(string logFilePath = null)
         {
-            // (The other part's copy returned any non-null path unchanged:)
-            // Only null takes this path; an empty string is returned as it is.
             if (!string.IsNullOrEmpty(logFilePath) && Path.IsPathRooted(logFilePath))
             {
                 return logFilePath;
@@ -59,9 +57,6 @@ namespace SoldeRo
         /// </summary>
         public void ClearLocalStorage()
         {
-            // (The other part's copy truncated the file from the static configuration instead:)
-            // Recreating the file truncates it; does nothing when no management configuration or
-            // path is set.
             ClearLocalStorage(_logFilePath);
         }
 
@@ -132,9 +127,6 @@ namespace SoldeRo
         public void SaveOfflineLicense(License licenseData, string filePath)
         {
             // @path - is a path to file
-            // (The other part's copy wrapped IO failures; here they pass through:)
-            // Only IOException is wrapped; other failures, such as access denied, pass through
-            // unchanged.
             if (!string.IsNullOrEmpty(filePath))
             {
                 GetParentDirAndEnsureExists(filePath);

@@ -8,11 +8,6 @@ namespace SoldeRo.ErrorHandler
     /// Maps server error codes to exception types. Each exception type needs a constructor that
     /// takes a single message string.
     /// </summary>
-    /// <remarks>
-    /// The other part's copy of this class worked this way instead:
-    /// Maps the server's error type string to an exception class and fills the instance from the
-    /// DTO's properties by reflection.
-    /// </remarks>
     abstract class AutoErrorHandler : BaseErrorHandler
     {
         protected readonly Dictionary<string, Type> _errorCodeToExceptionDictionary =
@@ -41,19 +36,6 @@ namespace SoldeRo.ErrorHandler
                 throw instance;
             }
 
-            // From the other part's copy of this method, which copied the DTO's properties onto
-            // the exception by reflection (this one passes only the formatted message):
-            // A null or unlisted type goes to the generic path, which throws a plain Exception.
-            // Mapped exception types need a (string, Exception) constructor; without one
-            // this returns null and Invoke fails.
-            // Only properties that exist on the exception type are copied across; the rest
-            // stay in propertyNames.
-            // Copied properties are removed so that only the unmatched ones are added to
-            // Data below.
-            // When Data was already filled, a second instance is made with the first one
-            // as its inner exception.
-            // Leftover DTO properties go into the exception's Data dictionary under their own
-            // names.
         }
     }
 }

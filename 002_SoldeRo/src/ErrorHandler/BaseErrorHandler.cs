@@ -40,9 +40,6 @@ namespace SoldeRo.ErrorHandler
         /// </summary>
         protected void HandleUnknownError(ErrorDto detailedError)
         {
-            // From the other part's copy of this method (this one keeps the code in the message):
-            // Normalizes the type to a known ErrorCode name, but the Exception thrown next carries
-            // only the message.
             string message = "Unknown error encountered.\n";
             message += $"Status code {detailedError.StatusCode}";
             if (!string.IsNullOrEmpty(detailedError.ErrorCode))

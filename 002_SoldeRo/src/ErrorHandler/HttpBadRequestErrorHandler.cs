@@ -6,10 +6,6 @@ namespace SoldeRo.ErrorHandler
     {
         public HttpBadRequestErrorHandler() : base()
         {
-            // From the other part's copy, keyed by ErrorCode enum names (these keys are the
-            // server's code strings):
-            // The keys are enum names, so the server's type string must match them exactly, case
-            // included.
             _errorCodeToExceptionDictionary["version_not_found"] = typeof(AppVersionNotFoundException);
             _errorCodeToExceptionDictionary["license_not_found"] = typeof(LicenseNotFoundException);
             // The chained assignments give both codes the same exception type.

@@ -13,9 +13,6 @@ namespace SoldeRo.ErrorHandler
 
         public HttpErrorHandlerController() : base()
         {
-            // From the other part's copy, which kept a list and picked with Single (this one keys
-            // a dictionary by status):
-            // Each handler covers one distinct status; Single below needs exactly one match.
             _errorHandlers = new Dictionary<HttpStatusCode, IHandleError>()
             {
                 [HttpStatusCode.Unauthorized] = new HttpUnauthorizedErrorHandler(),
@@ -37,9 +34,6 @@ namespace SoldeRo.ErrorHandler
                 throw new System.ArgumentNullException("detailedError");
             }
 
-            // From the other part's copy (here an uncovered status goes to HandleUnknownError):
-            // Code was set from the HTTP response before this call; a status no handler covers
-            // makes Single throw InvalidOperationException.
             if (!CanHandle(detailedError.StatusCode))
             {
                 // HandleUnknownError always throws, so the lookup below only runs for registered

@@ -15,8 +15,6 @@ namespace SoldeRo.ErrorHandler
 
             // Every error that passes BaseCheck becomes LicenseServerException with the formatted
             // server message.
-            // (The other part's copy said instead:)
-            // 500 responses carry no typed mapping and always end as a plain Exception.
             throw new LicenseServerException(detailedError.FormattedMessage());
         }
     }

@@ -14,9 +14,6 @@ namespace SoldeRo.ErrorHandler
             BaseCheck(detailedError);
 
             // The server's message is not used; the exception always has the same fixed text.
-            // (The other part's copy reworded the message instead:)
-            // The type is replaced, but only the message text below reaches the caller.
-            // A blank server message falls back to a generic wording.
             throw new APINotFoundException("API endpoint not found.");
         }
     }

@@ -16,8 +16,6 @@ namespace SoldeRo.ErrorHandler
             BaseCheck(detailedError);
 
             // Any code other than the two below still becomes a ConfigurationException.
-            // (The other part's copy threw a plain Exception instead:)
-            // The type is set on the DTO, but the Exception thrown below carries only the message.
             if (detailedError.ErrorCode == "authentication_failure")
             {
                 throw new InvalidCredentialException("Invalid credential. " + detailedError.FormattedMessage());

@@ -26,6 +26,9 @@ namespace SoldeRo.Http
         /// </summary>
         public const int MinConnections = 25;
 
+        private static readonly Regex SecretFieldPattern =
+            new Regex("\"(password|new_password)\"\\s*:\\s*\"(?:[^\"\\\\]|\\\\.)*\"", RegexOptions.Compiled);
+
         protected readonly ManagementConfiguration _configuration;
         protected readonly IHandleError _errorHandler;
         protected readonly IWebProxy _proxy;
@@ -397,9 +400,6 @@ namespace SoldeRo.Http
         /// </summary>
         protected string GetUrlWithParams<RequestDto>(string requestUrl, RequestDto dto)
         {
-            // From the other part's copy of this method (not how this one works):
-            // DTO types are sent as a JSON query value; primitive types from System are appended
-            // as a limit parameter using "&", which assumes the URL already holds a "?".
             var properties = dto.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).
              Where(p => p.GetCustomAttributes(typeof(DataMemberAttribute), true).Count() > 0);
 
@@ -482,6 +482,21 @@ namespace SoldeRo.Http
         }
 
         /// <summary>
+        /// Replaces the string value of "password" and "new_password" keys, including values with
+        /// escaped quotes. Example: {"password":"a\"b"} becomes {"password":"***"}. The logger's
+        /// own pattern, which the verbs now rely on, covers these keys and every other key ending
+        /// in "password".
+        /// </summary>
+        private static string MaskSecrets(string content)
+        {
+            if (string.IsNullOrEmpty(content))
+            {
+                return content;
+            }
+            return SecretFieldPattern.Replace(content, "\"$1\":\"***\"");
+        }
+
+        /// <summary>
         /// Runs a raw TCP probe only when the proxy bypasses the service URL, that is for a direct
         /// connection. When a proxy is in use, nothing is checked here. Every failure is wrapped in
         /// NetworkException.
@@ -529,9 +544,6 @@ namespace SoldeRo.Http
             }
             catch (Exception e)
             {
-                // From the other part's copy of this method (here the cause is kept as inner):
-                // The cause is logged first because the exception thrown here carries no inner
-                // exception.
                 throw new NetworkException(e);
             }
         }

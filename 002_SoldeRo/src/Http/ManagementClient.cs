@@ -36,14 +36,7 @@ namespace SoldeRo.Http
       request.Method = method;
       request.ContentType = "application/json";
 
-      // From the other part's copy of this method, which also asked for compressed replies
-      // (this one does not):
-      // The server may compress replies; automatic decompression hands the readers plain
-      // text.
 
-      // From the other part's copy of this method (here Timeout is set below):
-      // Applies the same timeout to stream reads and writes; CreateRequest sets no overall
-      // Timeout, so only CheckConnection sets one.
       if (_configuration.NetworkTimeout != 0)
       {
         // NetworkTimeout is in seconds, so 30 becomes 30000 milliseconds; zero keeps the default

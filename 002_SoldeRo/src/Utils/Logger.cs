@@ -30,8 +30,6 @@ namespace SoldeRo.Utils
         /// Get the full path to the log file
         /// </summary>
         /// <remarks>
-        /// In the other part's copy, which had no null check:
-        /// Combines the folder with the fixed file name; a null LogFolder throws here.
         /// </remarks>
         public static string LogFilePath()
         {
@@ -106,8 +104,6 @@ namespace SoldeRo.Utils
         /// Log response for debugging purposes
         /// </summary>
         /// <remarks>
-        /// In the other part's copy, which wrote ":" and the body:
-        /// The colon is always added, even when the body is null or empty.
         /// </remarks>
         public static void LogResponse(int responseCode, string responseBody)
         {
@@ -203,9 +199,6 @@ namespace SoldeRo.Utils
             }
             // Opens, appends and closes the file on every entry, so no handle stays open
             // between writes.
-            // (The other part's copy did not swallow write failures:)
-            // Any IO failure is rethrown with a message about folder permissions, keeping the
-            // original exception as the inner one.
             lock (_lock)
             {
                 StreamWriter logger = OpenLog();

@@ -25,9 +25,6 @@ namespace SoldeRo.Utils
                 var buffer = memoryStream.ToArray();
                 // With base64Encode set, the UTF-8 JSON bytes are returned as Base64 text instead
                 // of as a string.
-                // (The other part's copy went through text first:)
-                // The serializer writes UTF-8 bytes; they are decoded back to a string before any
-                // optional Base64 step.
                 if (base64Encode)
                     return Convert.ToBase64String(buffer);
                 return Encoding.UTF8.GetString(buffer);
