@@ -82,7 +82,7 @@ sealed class Store
         ["device-variables"] = new("LCPD", ["device", "variable"], [("device", "devices", "c")], []),
         ["customers"] = new("LCPD", ["email"], [("customer_account", "customer-accounts", "")], []),
         ["clabels"] = new("LCPD", ["label"], [], []),
-        ["customerclabels"] = new("C", ["customer", "customer_label"], [("customer", "customers", "c"), ("customer_label", "clabels", "c")], []),
+        ["customerclabels"] = new("CD", ["customer", "customer_label"], [("customer", "customers", "c"), ("customer_label", "clabels", "c")], []),
         ["customer-accounts"] = new("LCPD", ["name"], [], []),
         ["orders"] = new("LGP", [], [("customer", "customers", "e"), ("managers", "license-users", "")],
             [("order_items", "order-items", "order")]),

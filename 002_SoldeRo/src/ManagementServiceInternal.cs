@@ -278,9 +278,9 @@ namespace SoldeRo
         /// </summary>
         public void RemoveCustomerLabel(CustomerLabel label)
         {
-            // Addresses clabels by label.LabelId, as UpdateCustomerLabel and DeleteCustomerLabel
-            // do: on a label read from a customer, label.ID is not the label's id.
-            this._webApiClient.Delete("clabels/" + label.LabelId);
+            // Deletes the customer's assignment of the label (customerclabels), not the label: on a
+            // label read from a customer, label.ID is the assignment's id and LabelId the label's.
+            this._webApiClient.Delete("customerclabels/" + label.ID);
         }
 
         /// <summary>

@@ -113,17 +113,21 @@ namespace SoldeRo.Tests
         public void LabelAddedToCustomerIsListedOnItUntilRemoved()
         {
             var customer = NewCustomer("labelled");
+            var other = NewCustomer("labelled-too");
             var label = _customers.CreateCustomerLabel(new CustomerLabel("trial", "#00ff00"));
             _customers.AddLabelToCustomer(label.LabelId, customer.ID);
+            _customers.AddLabelToCustomer(label.LabelId, other.ID);
             var read = Find("labelled@example.com");
             Assert.Equal("trial", read.Labels.Single().Name);
             Assert.Equal(label.LabelId, read.Labels.Single().LabelId);
             Assert.Equal(new[] { label.LabelId }, read.LabelIds);
             Assert.Equal("trial", read.AllLabelNames);
-            Assert.Single(_customers.ListCustomers(new ListCustomersRequestDto { LabelIn = "trial,none" }, out _));
+            Assert.Equal(2, _customers.ListCustomers(new ListCustomersRequestDto { LabelIn = "trial,none" }, out _).Length);
             _customers.RemoveLabelFromCustomer(read.Labels.Single());
             read = Find("labelled@example.com");
             Assert.Empty(read.Labels ?? new CustomerLabel[0]);
+            Assert.Equal(label.LabelId, Find("labelled-too@example.com").Labels.Single().LabelId);
+            Assert.Equal("trial", Label(label.LabelId).Name);
         }
 
         [Fact]
