@@ -295,21 +295,21 @@ sealed class Store
             var op = path.Count > 1 && Ops.Contains(path[^1]) ? path[^1] : "exact";
             if (op != "exact" || path[^1] == "exact") path.RemoveAt(path.Count - 1);
             // Customers also filter on what hangs on them: their labels (by id or name) and the licenses they own.
-            if (col == "customers" && path is ["label"] or ["license"] && want is not ("" or "0"))
+            if (col == "customers" && path is ["label"] or ["license"])
             {
                 recs = recs.Where(r => Keep(path[0] == "license" ? Where("licenses", "customer", Id(r)).Select(l => Text(l["id"])).ToList()
                     : Objects(r["labels"]).SelectMany(l => new[] { Text(l["label_id"]), Text(l["label"]) }).ToList(), op, want)).ToList();
                 continue;
             }
             // License users filter on the orders they manage (kept on the orders) and on their phone number as "phone".
-            if (col == "license-users" && path is ["managing_orders"] or ["phone"] && want.Length > 0)
+            if (col == "license-users" && path is ["managing_orders"] or ["phone"])
             {
                 recs = recs.Where(r => Keep(path[0] == "phone" ? new List<string?> { Text(r["phone_number"]) }
                     : All("orders").Where(o => Ids(o["managers"]).Contains(Id(r))).Select(o => Text(o["id"])).ToList(), op, want)).ToList();
                 continue;
             }
-            // A name no record has is ignored, and so are "" and 0: the library sends 0 for an id it leaves unset.
-            if (want.Length == 0 || (want == "0" && op == "exact") || !recs.Any(r => Walk(r, path, 0, true).Any())) continue;
+            // A name no record has is ignored.
+            if (!recs.Any(r => Walk(r, path, 0, true).Any())) continue;
             recs = recs.Where(r => Keep(Walk(r, path, 0, false).Select(Text).ToList(), op, want)).ToList();
         }
         if (query.TryGetValue("order_by", out var orderBy))

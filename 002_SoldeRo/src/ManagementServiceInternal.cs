@@ -114,19 +114,19 @@ namespace SoldeRo
             string checkLicenseEndpoint = "licenses/check_license";
             // The hardware ID always comes first. The license key is used when present, otherwise
             // the email of the first license user, and the product short code is appended last.
-            // Values are concatenated as given, so they must already be valid in a query string.
-            checkLicenseEndpoint = checkLicenseEndpoint + "?hardware_id=" + hardwareId;
+            // Each value is escaped for the query string.
+            checkLicenseEndpoint = checkLicenseEndpoint + "?hardware_id=" + Uri.EscapeDataString(hardwareId);
             if (license.LicenseKey != null)
             {
-                checkLicenseEndpoint = checkLicenseEndpoint + "&license_key=" + license.LicenseKey;
+                checkLicenseEndpoint = checkLicenseEndpoint + "&license_key=" + Uri.EscapeDataString(license.LicenseKey);
             }
             else
             {
                 // Requires LicenseUsers to hold at least one entry when LicenseKey is null,
                 // because an empty array throws here.
-                checkLicenseEndpoint = checkLicenseEndpoint + "&username=" + license.LicenseUsers[0].Email;
+                checkLicenseEndpoint = checkLicenseEndpoint + "&username=" + Uri.EscapeDataString(license.LicenseUsers[0].Email);
             }
-            checkLicenseEndpoint = checkLicenseEndpoint + "&product=" + license.Product.ShortCode;
+            checkLicenseEndpoint = checkLicenseEndpoint + "&product=" + Uri.EscapeDataString(license.Product.ShortCode);
             return Serializer.Deserialize<LicenseDto>(this._webApiClient.Get(checkLicenseEndpoint));
         }
 
@@ -186,8 +186,8 @@ namespace SoldeRo
         public string SetUserPassword(string email, SetUserPasswordDto dto)
         {
             string setPwEndpoint = "license-users/set_password";
-            // The email goes in the query string as given, and the DTO is sent as the body.
-            setPwEndpoint = setPwEndpoint + "?email=" + email;
+            // The email goes in the query string escaped, and the DTO is sent as the body.
+            setPwEndpoint = setPwEndpoint + "?email=" + Uri.EscapeDataString(email);
             var res = Serializer.Deserialize<ResponseDto>(this._webApiClient.Post(setPwEndpoint, dto));
             return res.Message;
         }

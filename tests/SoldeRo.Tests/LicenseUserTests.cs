@@ -62,7 +62,7 @@ namespace SoldeRo.Tests
         [Fact]
         public void SetUserPassword_ByIdAndByEmail_ReplacesTheInitialPassword()
         {
-            string byId = NewEmail(), byEmail = NewEmail();
+            string byId = NewEmail(), byEmail = "luka+" + NewEmail();
             _licenses.AssignUser(2, new LicenseUser { Email = byId });
             _licenses.AssignUser(2, new LicenseUser { Email = byEmail });
             Assert.True(FindUser(byId).IsInitialPassword);
@@ -126,8 +126,9 @@ namespace SoldeRo.Tests
             Assert.All(all, h => Assert.Equal(1ul, h.License));
             Assert.Equal(new DateTime(2025, 2, 11, 8, 0, 0), all[0].Time.ToUniversalTime());
 
-            var released = _licenses.ListActivationHistories(new ListActivationHistoriesRequestDto { License = 1, Action = "deactivate" }, out count);
-            Assert.Equal((1u, 2ul), (count, released.Single().Id));
+            var activations = _licenses.ListActivationHistories(new ListActivationHistoriesRequestDto { Action = "activate" }, out count);
+            Assert.Equal(3u, count);
+            Assert.Equal(new ulong[] { 1, 3, 4 }, activations.Select(h => h.Id));
 
             var march = _licenses.ListActivationHistories(new ListActivationHistoriesRequestDto { TsDateGteStr = "2025-03-01", TsDateLteStr = "2025-03-31" }, out count);
             Assert.Equal(new ulong[] { 2, 3 }, march.Select(h => h.Id));

@@ -57,7 +57,7 @@ namespace SoldeRo.Tests
             Assert.Equal(("hdr", "HDR video", 9L, ConsumptionPeriod.Weekly), (listed.Code, listed.Name, listed.MaxConsumption, listed.ConsumptionPeriod));
 
             _products.DeleteProductFeature(created.Id);
-            Assert.DoesNotContain(_products.ListProductFeatures(new ListProductFieldsRequestDto(), out _), f => f.Id == created.Id);
+            Assert.DoesNotContain(_products.ListProductFeatures(new ListProductFieldsRequestDto { Product = 2 }, out _), f => f.Id == created.Id);
         }
 
         [Fact]
@@ -78,7 +78,7 @@ namespace SoldeRo.Tests
             Assert.Equal(("region", "us", 2ul), (listed.Name, listed.DefaultValue, listed.Product));
 
             _products.DeleteProductCustomField(created.Id);
-            Assert.DoesNotContain(_products.ListProductCustomFields(new ListProductFieldsRequestDto(), out _), f => f.Id == created.Id);
+            Assert.DoesNotContain(_products.ListProductCustomFields(new ListProductFieldsRequestDto { Product = 2 }, out _), f => f.Id == created.Id);
         }
 
         [Fact]

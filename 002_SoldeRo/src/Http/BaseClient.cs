@@ -396,7 +396,9 @@ namespace SoldeRo.Http
 
         /// <summary>
         /// Only properties marked DataMember are included, including non-public ones; null values
-        /// are skipped. Example: members page=2 and q=null give "url?page=2".
+        /// are skipped, and so is a value at its type's default when its DataMember has
+        /// EmitDefaultValue false. Each value is escaped. Example: members page=2 and q=null give
+        /// "url?page=2".
         /// </summary>
         protected string GetUrlWithParams<RequestDto>(string requestUrl, RequestDto dto)
         {
@@ -415,9 +417,15 @@ namespace SoldeRo.Http
 
             foreach (var property in properties)
             {
-                var paramName = ((DataMemberAttribute)property.GetCustomAttributes(typeof(DataMemberAttribute), true)[0]).Name;
+                var member = (DataMemberAttribute)property.GetCustomAttributes(typeof(DataMemberAttribute), true)[0];
+                var paramName = member.Name;
 
-                var paramValue = property.GetValue(dto)?.ToString();
+                var value = property.GetValue(dto);
+                if (!member.EmitDefaultValue && Equals(value, property.PropertyType.IsValueType ? Activator.CreateInstance(property.PropertyType) : null))
+                {
+                    continue;
+                }
+                var paramValue = value?.ToString();
                 if (paramValue != null)
                 {
                     if (isParamWritten)
@@ -426,7 +434,7 @@ namespace SoldeRo.Http
                     }
                     sb.Append(paramName);
                     sb.Append("=");
-                    sb.Append(paramValue);
+                    sb.Append(Uri.EscapeDataString(paramValue));
                     isParamWritten = true;
                 }
             }
