@@ -84,7 +84,7 @@ sealed class Store
         ["clabels"] = new("LCPD", ["label"], [], []),
         ["customerclabels"] = new("CD", ["customer", "customer_label"], [("customer", "customers", "c"), ("customer_label", "clabels", "c")], []),
         ["customer-accounts"] = new("LCPD", ["name"], [], []),
-        ["orders"] = new("LGP", [], [("customer", "customers", "e"), ("managers", "license-users", "")],
+        ["orders"] = new("LGP", [], [("customer", "customers", "e"), ("customer_account", "customer-accounts", ""), ("managers", "license-users", "")],
             [("order_items", "order-items", "order")]),
         ["order-items"] = new("", [], [("order", "orders", "c"), ("product_id", "products", "")], [("licenses", "licenses", "order_item")]),
     };
@@ -99,6 +99,7 @@ sealed class Store
     readonly Dictionary<string, long> lastId = [];
     readonly HashSet<string> issuedKeys = [];
     readonly Dictionary<string, Func<Req, JsonNode?>> actions = [];
+    readonly Dictionary<string, HashSet<string>> fieldNames = [];
 
     public Store(JsonObject data)
     {
@@ -288,35 +289,25 @@ sealed class Store
     List<JsonObject> Query(string col, Dictionary<string, string> query)
     {
         var recs = All(col).Select(r => Render(col, r)).ToList();
+        var names = fieldNames.TryGetValue(col, out var seen) ? seen : fieldNames[col] = [];
+        names.UnionWith(recs.SelectMany(r => r.Select(f => f.Key)));
         foreach (var (key, want) in query)
         {
-            if (key is "limit" or "offset" or "order_by") continue;
+            if (key is "limit" or "offset" or "order_by" or "include_metadata_string") continue;
             var path = key.Split("__").ToList();
             var op = path.Count > 1 && Ops.Contains(path[^1]) ? path[^1] : "exact";
             if (op != "exact" || path[^1] == "exact") path.RemoveAt(path.Count - 1);
-            // Customers also filter on what hangs on them: their labels (by id or name) and the licenses they own.
-            if (col == "customers" && path is ["label"] or ["license"])
-            {
-                recs = recs.Where(r => Keep(path[0] == "license" ? Where("licenses", "customer", Id(r)).Select(l => Text(l["id"])).ToList()
-                    : Objects(r["labels"]).SelectMany(l => new[] { Text(l["label_id"]), Text(l["label"]) }).ToList(), op, want)).ToList();
-                continue;
-            }
-            // License users filter on the orders they manage (kept on the orders) and on their phone number as "phone".
-            if (col == "license-users" && path is ["managing_orders"] or ["phone"])
-            {
-                recs = recs.Where(r => Keep(path[0] == "phone" ? new List<string?> { Text(r["phone_number"]) }
-                    : All("orders").Where(o => Ids(o["managers"]).Contains(Id(r))).Select(o => Text(o["id"])).ToList(), op, want)).ToList();
-                continue;
-            }
-            // A name no record has is ignored.
-            if (!recs.Any(r => Walk(r, path, 0, true).Any())) continue;
-            recs = recs.Where(r => Keep(Walk(r, path, 0, false).Select(Text).ToList(), op, want)).ToList();
+            // A name that no record of the collection has held, and that is not derived, is refused.
+            var cut = path[0].IndexOf('_');
+            if (!names.Contains(path[0]) && Derived(col, path[0], new JsonObject()) == null && !(cut > 0 && names.Contains(path[0][..cut])))
+                throw Bad($"A list of {col} cannot be filtered by '{key}'.");
+            recs = recs.Where(r => Keep(Walk(col, r, path, 0).Select(Text).ToList(), op, want)).ToList();
         }
         if (query.TryGetValue("order_by", out var orderBy))
             foreach (var key in orderBy.Split(',', StringSplitOptions.RemoveEmptyEntries).Reverse())
             {
                 var path = key.TrimStart('-').Split("__").ToList();
-                Func<JsonObject, string?> by = r => Walk(r, path, 0, false).Select(Text).FirstOrDefault();
+                Func<JsonObject, string?> by = r => Walk(col, r, path, 0).Select(Text).FirstOrDefault();
                 recs = (key.StartsWith('-') ? recs.OrderByDescending(by, Cmp) : recs.OrderBy(by, Cmp)).ToList();
             }
         return recs;
@@ -332,22 +323,46 @@ sealed class Store
     }
 
     /// <summary>
-    /// The values at a path. Arrays fan out; "date" cuts a timestamp to its day; a name that is
-    /// not there is tried as two joined by '_' (order__store_id -> order_store_id) or split at the
-    /// first '_' (customer_email -> customer, email). With firstOnly, only the first step is taken.
+    /// The values at a path from a record of col. Arrays fan out; a link field leads into the
+    /// linked records; derived names are computed; "date" cuts a timestamp to its day; a name that
+    /// is not there is tried as two joined by '_' (order__store_id -> order_store_id) or split at
+    /// the first '_' (customer_email -> customer, email).
     /// </summary>
-    static IEnumerable<JsonNode?> Walk(JsonNode? n, List<string> p, int i, bool firstOnly)
+    IEnumerable<JsonNode?> Walk(string? col, JsonNode? n, List<string> p, int i)
     {
-        if (i == p.Count || (firstOnly && i > 0)) return [n];
-        if (n is JsonArray a) return a.SelectMany(e => Walk(e, p, i, firstOnly));
-        if (n is JsonValue && p[i] == "date") return Walk(JsonValue.Create(new string(n.ToString().Take(10).ToArray())), p, i + 1, firstOnly);
+        if (n is JsonArray a) return a.SelectMany(e => Walk(col, e, p, i));
+        if (i == p.Count) return [n];
+        if (n is JsonValue && p[i] == "date") return Walk(null, JsonValue.Create(new string(n.ToString().Take(10).ToArray())), p, i + 1);
         if (n is not JsonObject o) return [];
-        if (i + 1 < p.Count && o.ContainsKey(p[i] + "_" + p[i + 1])) return Walk(o[p[i] + "_" + p[i + 1]], p, i + 2, firstOnly);
-        if (o.ContainsKey(p[i])) return Walk(o[p[i]], p, i + 1, firstOnly);
+        if (i + 1 < p.Count && o.ContainsKey(p[i] + "_" + p[i + 1])) return Walk(null, o[p[i] + "_" + p[i + 1]], p, i + 2);
+        if (o.ContainsKey(p[i])) return Into(col == null ? null : Specs[col].Links.FirstOrDefault(l => l.Field == p[i]).Target, o[p[i]], p, i + 1);
+        if (col != null && Derived(col, p[i], o) is var (target, values)) return values.SelectMany(v => Into(target, v, p, i + 1));
         var cut = p[i].IndexOf('_');
-        return cut > 0 && o.ContainsKey(p[i][..cut])
-            ? Walk(o[p[i][..cut]], [.. p.Take(i), p[i][..cut], p[i][(cut + 1)..], .. p.Skip(i + 1)], i + 1, firstOnly) : [];
+        return cut > 0 && o.ContainsKey(p[i][..cut]) ? Walk(col, o, [.. p.Take(i), p[i][..cut], p[i][(cut + 1)..], .. p.Skip(i + 1)], i) : [];
     }
+
+    /// <summary>On from a field's value: into the records of target when it links there and the path goes on.</summary>
+    IEnumerable<JsonNode?> Into(string? target, JsonNode? value, List<string> p, int i) => target != null && i < p.Count
+        ? Ids(value).Select(id => Get(target, id)).SelectMany(r => Walk(target, r, p, i)) : Walk(null, value, p, i);
+
+    /// <summary>
+    /// Names that lists filter on but records don't hold, computed from the record: the values, and
+    /// the collection they are ids of when a path may go on into it. Null for any other name.
+    /// </summary>
+    (string? Target, IEnumerable<JsonNode?> Values)? Derived(string col, string name, JsonObject r) => (col, name) switch
+    {
+        ("customers", "name") => (null, [$"{Text(r["first_name"])} {Text(r["last_name"])}"]),
+        ("customers", "account") => ("customer-accounts", [r["customer_account"]]),
+        ("customers", "license") => (null, Where("licenses", "customer", Id(r)).Select(l => l["id"])),
+        // A label matches by its id or its name.
+        ("customers", "label") => (null, Where("customerclabels", "customer", Id(r)).Select(l => Get("clabels", Id(l["customer_label"])))
+            .OfType<JsonObject>().SelectMany(l => new[] { l["id"], l["label"] })),
+        ("licenses", "company") => (null, [Get("products", Id(r["product"]))?["company"]]),
+        ("licenses", "is_any_floating") => (null, [Text(r["is_floating"]) == "true" || Text(r["is_floating_cloud"]) == "true"]),
+        ("license-users", "phone") => (null, [r["phone_number"]]),
+        ("license-users", "managing_orders") => (null, All("orders").Where(o => Ids(o["managers"]).Contains(Id(r))).Select(o => o["id"])),
+        _ => null,
+    };
 
     static bool Keep(List<string?> values, string op, string want) => op == "isnull"
         ? values.All(string.IsNullOrEmpty) == want.Equals("true", StringComparison.OrdinalIgnoreCase)
@@ -506,6 +521,7 @@ sealed class Store
             var managers = ArrayIn(Find("orders", r.Id), "managers");
             var uid = Id(r.Body["license_user_id"]);
             TakeId(managers, uid, $"License user {uid} does not manage order {r.Id}.");
+            if (Get("license-users", uid) is { } user && !All("orders").Any(o => Ids(o["managers"]).Contains(uid))) user["is_manager"] = false;
             return new JsonObject { ["detail"] = $"License user {uid} no longer manages order {r.Id}." };
         };
     }

@@ -46,7 +46,7 @@ namespace SoldeRo.Tests
         [Fact]
         public void ListLicensesFiltersOrdersPagesAndAddsCustomFields()
         {
-            var all = _licenses.ListLicenses(new ListLicensesRequestDto { OrderStoreId = "ORD-1001", Order = OrderLicensesBy.Id.Descending }, out uint count);
+            var all = _licenses.ListLicenses(new ListLicensesRequestDto { OrderCustomerAccountCode = "ACME", Order = OrderLicensesBy.Id.Descending }, out uint count);
             Assert.Equal(2u, count);
             Assert.Equal(new ulong[] { 2, 1 }, all.Select(l => l.Id));
             Assert.Empty(all[0].CustomFields);
