@@ -15,8 +15,8 @@ namespace SoldeRo
         void Init(uint size);
 
         /// <summary>
-        /// Fills the slot at index with a LicenseDetails made from these values. The index must be
-        /// below the size given to Init.
+        /// Fills the slot at index with a LicenseDetails made from these values, replacing any entry
+        /// there. An index past the end grows the array; without Init, the array is made index + 1 long.
         /// </summary>
         void Add(uint index,
             string LicenseKey,

@@ -5,8 +5,6 @@ namespace SoldeRo
     /// <summary>
     /// Filter and sort request for listing licenses. With EmitDefaultValue false on a member, a
     /// null value is left out of the serialized request, so unset filters are simply absent.
-    /// Wire names here differ from the filters on the request type; for example the sort key is
-    /// "customer__email" while the filter is "customer_email".
     /// </summary>
     [DataContract]
     public class ListLicensesRequestDto : BaseListDto
@@ -90,8 +88,6 @@ namespace SoldeRo
         /// <summary>
         /// Unlike the other members, this has the defaults IsRequired false and EmitDefaultValue
         /// true, so a null value is still written as an explicit null.
-        /// This member lacks EmitDefaultValue = false, so a null code is still written to the
-        /// payload.
         /// </summary>
         [DataMember(Name = "customer__account__code")]
         public string CustomerAccountCode { get; set; }

@@ -19,7 +19,7 @@ namespace SoldeRo
 	   /// <summary>
 	   /// Each access builds a new instance prefixed with "-". For example,
 	   /// CreatedAt.Descending.Value is "-created_at". Calling it twice gives "--created_at".
-	   /// Value is changed in place and not guarded, so reading Descending twice gives a double
+	   /// Value is not changed in place; still, reading Descending twice gives a double
 	   /// "-" prefix.
 	   /// </summary>
 	   public OrderLicensesBy Descending { get => new OrderLicensesBy($"-{this.Value}"); }
@@ -36,6 +36,8 @@ namespace SoldeRo
 
       /// <summary>
       /// Sorts by the email of the license's customer, through the "__" related-field path.
+      /// Wire names here differ from the filters on the request type; for example the sort key is
+      /// "customer__email" while the filter is "customer_email".
       /// </summary>
       public static OrderLicensesBy CustomerEmail => new OrderLicensesBy("customer__email");
 

@@ -8,7 +8,7 @@ namespace SoldeRo
     /// </summary>
     public partial class CreateProductFeatureDto
     {
-        /// <summary> Specify periods of use: once or daily (per metering period and feature is reset daily), monthly (per metering period and feature is reset monthly), yearly (per metering period and feature is reset yearly)  </summary>
+        /// <summary> Specify periods of use: daily, weekly, monthly or annually (the text of ConsumptionPeriod; null for None) </summary>
         /// <remarks>
         /// This string is what gets serialized, and reading it converts the enum on every call;
         /// ConsumptionPeriod itself has no DataMember and is never sent directly.

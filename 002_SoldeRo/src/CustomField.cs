@@ -43,7 +43,7 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// Is used for getting or setting the name assigned to the custom field
+        /// The name assigned to the custom field
         /// </summary>
         public string Name { get; }
 

@@ -211,6 +211,8 @@ namespace SoldeRo
 
         /// <summary>
         /// Removes label from a customer
+        /// Deletes only this customer's assignment of the label (label.ID, the assignment id on a
+        /// label read from a customer); the label itself is kept.
         /// </summary>
         /// <param name="label"> CustomerLabel </param>
         public void RemoveLabelFromCustomer(CustomerLabel label)

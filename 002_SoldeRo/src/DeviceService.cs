@@ -129,7 +129,6 @@ namespace SoldeRo
         /// <param name="variableId"> Variable ID </param>
         public DeviceVariable UpdateDeviceVariable(CreateDeviceVariableDto dto, uint variableId)
         {
-            // This overload passes the variable ID separately from the dto.
             var dVariableDto = _managementService.UpdateDeviceVariable(dto, variableId);
 
             return new DeviceVariable

@@ -5,7 +5,7 @@ namespace SoldeRo
 {
     /// <summary>
     /// License feature.
-    /// Read-only view of one feature granted by a license.
+    /// One feature granted by a license; every member but Metadata is read-only.
     /// </summary>
     [Guid("860EA938-F31F-3F9E-A727-3232DF5C95B5")]
     public interface ILicenseFeature

@@ -43,7 +43,6 @@ namespace SoldeRo
 
         /// <summary>
         /// Obtains a literal string value that will be used as the identifier.
-        /// It's used for HTTP requests
         /// </summary>
         /// <returns>Identifier.</returns>
         /// <returns>license key or user email</returns>

@@ -55,7 +55,7 @@ namespace SoldeRo
         ProductFeature CreateProductFeature(CreateProductFeatureDto dto);
 
         /// <summary>
-        /// Used to update a new product feature
+        /// Used to update a product feature
         /// </summary>
         /// <param name="dto">Product Feature data</param>
         /// <param name="featureId">Product feature id</param>
@@ -63,14 +63,14 @@ namespace SoldeRo
         ProductFeature UpdateProductFeature(CreateProductFeatureDto dto, ulong featureId);
 
         /// <summary>
-        /// Used to delete a new product feature
+        /// Used to delete a product feature
         /// </summary>
         /// <param name="featureId">Product Feature Id</param>
         /// <returns>SoldeRo.string</returns>
         string DeleteProductFeature(ulong featureId);
 
         /// <summary>
-        /// Used to delete a new product custom field
+        /// Used to delete a product custom field
         /// </summary>
         /// <param name="fieldId">Product field Id</param>
         /// <returns>SoldeRo.string</returns>
@@ -84,7 +84,7 @@ namespace SoldeRo
         ProductCustomField CreateProductCustomField(CreateProductCustomFieldDto dto);
 
         /// <summary>
-        /// Used to update a new product field
+        /// Used to update a product field
         /// </summary>
         /// <param name="dto">Product field data</param>
         /// <param name="fieldId">Product field id</param>
@@ -94,7 +94,7 @@ namespace SoldeRo
         /// <summary>
         /// List all products in the bundle
         /// </summary>
-        /// <param name="bundleId">The SoldeRo generated identifier for the bundle. Please use the "List all bundles" to find the Bundle id.</param>
+        /// <param name="bundleId">The SoldeRo generated identifier for the bundle.</param>
         /// <returns>SoldeRo.BundleProduct[]</returns>
         BundleProduct[] ListProductsInABundle(ulong bundleId);
 

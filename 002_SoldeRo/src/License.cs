@@ -118,7 +118,8 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// License validity period string (e.g. 1 month, 4 weeks, 20 days).
+        /// License validity period string: the ValidityPeriod end date written as
+        /// yyyy-MM-ddTHH:mm:ss.
         /// </summary>
         [DataMember(Name = "validity_period")]
         public string ValidityPeriodString
@@ -152,7 +153,8 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// License Maintenance period string (e.g. 1 month, 4 weeks, 20 days).
+        /// License Maintenance period string: the MaintenancePeriod end date written as
+        /// yyyy-MM-ddTHH:mm:ss.
         /// </summary>
         [DataMember(Name = "maintenance_period")]
         public string MaintenancePeriodString

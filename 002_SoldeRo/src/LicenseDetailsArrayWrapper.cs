@@ -71,7 +71,7 @@ namespace SoldeRo
                 // int overflows when index is above int.MaxValue.
                 System.Array.Resize(ref detailsArray, (int)index + 1);
             }
-            // MaintenancePeriod, ConsumptionPeriodStr, Note, Metadata and PolicyCode are not taken
+            // MaintenancePeriod, Note, Metadata and PolicyCode are not taken
             // as parameters and stay unset.
             // A fresh LicenseDetails is built each call, so its constructor defaults apply and an
             // existing entry at the same index is replaced, not merged.

@@ -60,9 +60,6 @@ namespace SoldeRo
             _logRepository.SaveOfflineLicense(updateCustomFields(licenses[0]), path + ".lic");
         }
 
-        /// <summary>
-        /// Copies only the listed paging, search, filter and order fields into the API options.
-        /// </summary>
         public License[] ListLicenses(ListLicensesRequestDto dto, out uint Count)
         {
             CheckInitialization();
@@ -133,7 +130,7 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// Copies the public user into the util user shape; user must not be null.
+        /// Copies the user into an AssignUserDto; user must not be null.
         /// </summary>
         public string AssignUser(ulong licenseId, LicenseUser user)
         {
@@ -144,13 +141,13 @@ namespace SoldeRo
         public string UnassignUser(ulong licenseId, ulong userId)
         {
             CheckInitialization();
-            // The user ID is sent to the API as a decimal string.
+            // The user ID is sent in the request body as license_user_id.
             return _managementService.UnassignUser(licenseId, new UnassignUserDto(userId));
         }
 
         /// <summary>
-        /// Builds the same DTO as AssignUser and maps the user the API returns back to the public
-        /// type.
+        /// Builds a LicenseUserDto from the user and maps the user the API returns back to the
+        /// public type.
         /// No initialization check is done here, unlike the other user operations.
         /// </summary>
         public LicenseUser UpdateLicenseUser(LicenseUser user)
@@ -197,12 +194,6 @@ namespace SoldeRo
             return null;
         }
 
-        /// <summary>
-        /// Looks up the email of each listed user with a separate request. The dictionary makes
-        /// sure each distinct ID is fetched only once per call.
-        /// Time stamps arrive as DateTimeOffset; .DateTime drops the offset and keeps the clock
-        /// time as given.
-        /// </summary>
         public LicenseUser[] ListLicenseUsers(ListUsersRequestDto dto, out uint Count)
         {
             var fields = _managementService.ListLicenseUsers(dto, out Count);
@@ -260,8 +251,7 @@ namespace SoldeRo
         }
 
         /// <summary>
-        /// Throws on a null dto. The same String_value is copied into both IntValue and
-        /// StringValue.
+        /// Throws on a null dto.
         /// </summary>
         public CustomField CreateLicenseCustomField(CreateCustomFieldDto dto)
         {

@@ -40,7 +40,7 @@ namespace SoldeRo
     public partial class ListOrdersRequestDto : BaseListDto
     {
         /// <summary>
-        /// Serialized from Order; a null Order leaves "order_by" out. With no setter, this member
+        /// Built from Order; a null Order leaves "order_by" out. Its setter does nothing, so this member
         /// is only written, never read back.
         /// The setter discards input, so only Order drives what is sent, and a null Order omits
         /// order_by.

@@ -130,7 +130,7 @@ namespace SoldeRo
             if (!string.IsNullOrEmpty(filePath))
             {
                 GetParentDirAndEnsureExists(filePath);
-                // convert to json
+                // convert to json, written to the file as Base64 text
 #pragma warning disable CA2100 // Review SQL queries for security vulnerabilities
                 using (var writer = new StreamWriter(filePath, false))
                 {

@@ -64,7 +64,7 @@ namespace SoldeRo
         internal string BaseServiceUrl { get => _baseServiceUrl; set => _baseServiceUrl = value; }
 
         /// <summary>
-        /// The full path including log file name where logs will be saved.
+        /// The folder where logs will be saved; the log file SoldeRoLog.txt is created inside it.
         /// </summary>
         public string LogFilePath { get; private set; }
 
@@ -160,7 +160,6 @@ namespace SoldeRo
 
         /// <summary>
         /// Path to which the management SDK writes logs (if logging is enabled) and offline license files. Mandatory parameter.
-        /// The full path including log file name where logs will be saved.
         /// </summary>
         /// <value> Log file path</value>
         public string LogFilePath { get; set; }

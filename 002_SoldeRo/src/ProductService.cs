@@ -9,10 +9,6 @@ namespace SoldeRo
     /// <summary>
     /// Wraps the management service's product, feature, custom field, installation file and bundle
     /// calls, converting DTOs into COM-visible objects.
-    /// Used to retrieve the products a particular account, identified by
-    /// the license authentication token provided in the request headers,
-    /// has been configured to publish. You can also use this endpoint to
-    /// retrieve public product details.
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]

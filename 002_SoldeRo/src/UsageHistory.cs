@@ -52,7 +52,7 @@ namespace SoldeRo
         public UInt64 Id { get; }
 
         /// <summary>
-        /// Timestamp when usage was logged in UTC.
+        /// Timestamp when usage was logged; a UTC time from the service is parsed into local time.
         /// </summary>
         public System.DateTime Time { get; }
 

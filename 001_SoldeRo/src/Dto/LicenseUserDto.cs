@@ -6,8 +6,8 @@ namespace SoldeRo.Dto {
     [DataContract]
     internal class LicenseUserDto {
         /// <summary>
-        /// Fills the data members from a license user; dates are written in the round-trip "O"
-        /// format, which DateTime.Parse reads back.
+        /// Fills the data members from a license user, all but IsAdmin, which stays null; dates are
+        /// written in the round-trip "O" format, which DateTime.Parse reads back.
         /// </summary>
         public LicenseUserDto(LicenseUser user) {
             Email = user.Email;

@@ -17,7 +17,7 @@ namespace SoldeRo.Utils
         /// </summary>
         private static readonly Regex SecretPattern = new Regex(@"""(\w*password)""\s*:\s*""(?:[^""\\]|\\.)*""", RegexOptions.IgnoreCase);
 
-        // Masking runs on both parts because request bodies and server replies can
+        // Applied to logged requests and responses, because request bodies and server replies can
         // each carry password fields.
         private static string HideSecrets(string text)
         {

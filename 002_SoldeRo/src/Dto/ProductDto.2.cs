@@ -61,8 +61,8 @@ internal partial class ProductDto
 
     /// <summary>
     /// Created date.
-    /// Throws if CreatedAtStr is not a parseable date; parsing uses the current
-    /// culture.
+    /// Throws if CreatedAtStr is malformed text, while null or empty gives DateTime.MaxValue;
+    /// parsing uses the current culture.
     /// </summary>
     public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
 
@@ -234,7 +234,8 @@ internal partial class ProductDto
 
     /// <summary>
     /// Consumption period.
-    /// Falls back to None when the parser returns null, so callers always get an enum value.
+    /// Falls back to None when the text is null, empty or unknown, so callers always get an enum
+    /// value.
     /// </summary>
     public ConsumptionPeriod ConsumptionPeriod => ConsumptionPeriodExtensions.FromString(ConsumptionPeriodStr);
 

@@ -52,7 +52,7 @@ internal partial class ProductFeatureDto
 
     /// <summary>
     /// Creation date.
-    /// Throws when CreatedAtStr is unparseable.
+    /// Throws when CreatedAtStr is malformed; null or empty gives DateTime.MaxValue.
     /// </summary>
     public DateTime CreatedAt => DateTimeHelper.ParseDate(CreatedAtStr);
 

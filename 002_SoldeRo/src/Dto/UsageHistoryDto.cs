@@ -33,8 +33,8 @@ namespace SoldeRo.Dto
         /// <summary>
         /// Computed from "ts" on each access, so a malformed timestamp only shows up when Time is
         /// read.
-        /// Parsed on each access with the current culture; a null TimeStr throws here, not when the
-        /// record is read.
+        /// Parsed on each access with the current culture; a null or empty TimeStr gives
+        /// DateTime.MaxValue marked as UTC instead of throwing.
         /// </summary>
         public DateTime Time { get { return Utils.DateTimeHelper.ParseDate(TimeStr); } }
 

@@ -13,8 +13,8 @@ namespace SoldeRo.ErrorHandler
         protected readonly Dictionary<string, Type> _errorCodeToExceptionDictionary =
             new Dictionary<string, Type>();
 
-        // Subclasses fill the map in their constructors; a duplicate key makes Dictionary.Add
-        // throw.
+        // Subclasses fill the map in their constructors; a repeated key replaces the earlier
+        // entry.
         protected AutoErrorHandler() : base() { }
 
         public override void HandleError(Dto.ErrorDto detailedError)

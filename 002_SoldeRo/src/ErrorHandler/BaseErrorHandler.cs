@@ -21,7 +21,7 @@ namespace SoldeRo.ErrorHandler
         {
             if (detailedError == null)
             {
-                // An empty error body cannot be mapped, so it fails with a message of its own.
+                // A null error cannot be mapped, so it fails with ArgumentNullException.
                 throw new ArgumentNullException("detailedError");
             }
             if (!CanHandle(detailedError.StatusCode))

@@ -7,7 +7,7 @@ namespace SoldeRo.ErrorHandler
     {
         public override bool CanHandle(HttpStatusCode statusCode)
         {
-            // Handles only 401; the server message is passed through as is.
+            // Handles only 401.
             return statusCode == HttpStatusCode.Unauthorized;
         }
 

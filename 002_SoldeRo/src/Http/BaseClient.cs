@@ -280,8 +280,7 @@ namespace SoldeRo.Http
 
         public string Post<RequestDto>(string requestUrl, RequestDto dto)
         {
-            // Serializes once for the body and again inside the log helper, which masks password
-            // fields.
+            // Serializes once; Post logs that text, and the logger masks password fields.
             string json = GetJsonString(dto);
 
             // Rename Metadata
@@ -358,8 +357,8 @@ namespace SoldeRo.Http
             try
             {
                 var stream = new MemoryStream(Encoding.UTF8.GetBytes(responseContent));
-                // The error body must be valid JSON for ErrorDto, or ReadObject throws
-                // before any handler runs.
+                // The error body must be valid JSON for ErrorDto, or ReadObject throws and the
+                // raw text is used below.
                 errorDto = (Dto.ErrorDto)ser.ReadObject(stream);
                 // A body with neither a code nor a message counts as unparsed, and the raw text is
                 // used below. A missing status is filled in from the HTTP response.
@@ -516,8 +515,8 @@ namespace SoldeRo.Http
                 return;
             }
 
-            // Probe request to the API root with the configured timeout; any failure at all is
-            // reported as no connection.
+            // TCP connect to the service's host and port with the configured timeout; any failure
+            // at all is reported as no connection.
 
             // Network check
             try

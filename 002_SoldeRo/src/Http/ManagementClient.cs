@@ -63,7 +63,7 @@ namespace SoldeRo.Http
 
       }
 
-      // Every request carries the license token from the configuration; an empty token will
+      // Every request carries the API key from the configuration; an empty key will
       // be rejected by the server.
       request.Headers.Add(HttpRequestHeader.Authorization, CreateAuthorizationHeader());
       return request;

@@ -29,8 +29,6 @@ namespace SoldeRo.Utils
         /// <summary>
         /// Get the full path to the log file
         /// </summary>
-        /// <remarks>
-        /// </remarks>
         public static string LogFilePath()
         {
             // A null folder means logging is off, and every writer treats a null path as "skip".
@@ -68,8 +66,8 @@ namespace SoldeRo.Utils
         /// Log request for debugging purposes
         /// </summary>
         /// <remarks>
-        /// The details are appended after a colon only when given, so a bare URL logs without a
-        /// trailing colon.
+        /// The details are appended only when given, so a bare URL logs without a trailing
+        /// separator.
         /// Here the separator is ", data - ".
         /// </remarks>
         public static void LogRequest(string request, string requestDetails = null)
@@ -103,8 +101,6 @@ namespace SoldeRo.Utils
         /// <summary>
         /// Log response for debugging purposes
         /// </summary>
-        /// <remarks>
-        /// </remarks>
         public static void LogResponse(int responseCode, string responseBody)
         {
             if (IsDisabled)
@@ -174,7 +170,7 @@ namespace SoldeRo.Utils
                     return;
                 }
                 WriteStamp(logger);
-                // Writes type, message and stack trace in a single entry.
+                // Writes type, message and target method on one line; the stack trace is not written.
                 WriteException(logger, ex);
                 // Writes the whole inner exception chain, one line for each level.
                 Exception inner = ex.InnerException;
