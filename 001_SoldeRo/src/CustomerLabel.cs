@@ -9,7 +9,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Represents label assigned to a customer 
 /// </summary>
-[Guid("B6447F7F-0AB1-4C33-87DD-F58B6B0F3715")]
+[Guid("B079576C-0DC8-4645-892B-0D62D9AEDD3A")]
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]

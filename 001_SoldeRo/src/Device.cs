@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Represents device
 /// </summary>
-[Guid("D6EED0F6-1E63-404D-98D7-9BD7E9ED01E6")]
+[Guid("7FFC7B41-E186-44E9-8513-527D6E35EB08")]
 [ComVisible(true)]
 [ClassInterface(ClassInterfaceType.None)]
 [Serializable]

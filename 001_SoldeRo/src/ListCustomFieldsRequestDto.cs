@@ -7,16 +7,13 @@ using System.ServiceModel.Security;
 namespace SoldeRo
 {
    /// <summary>
-   /// No EmitDefaultValue = false, so License is always sent, and an unset value goes out as 0.
+   /// An unset License (0) is left out, so the list is not filtered by license.
    /// </summary>
    [DataContract]
    public  class ListCustomFieldsRequestDto: BaseListDto
    {
       /// <summary> Filter by license ID </summary>
-      /// <remarks>
-      /// This member has no EmitDefaultValue = false, so a zero license is still sent.
-      /// </remarks>
-      [DataMember(Name="license")]
+      [DataMember(Name="license", EmitDefaultValue = false)]
       public ulong License { get; set; }
    }
 

@@ -87,7 +87,7 @@ namespace SoldeRo
 
         /// <summary>
         /// Unlike the other members, this has the defaults IsRequired false and EmitDefaultValue
-        /// true, so a null value is still written as an explicit null.
+        /// true; a null value is still left out of the query string.
         /// </summary>
         [DataMember(Name = "customer__account__code")]
         public string CustomerAccountCode { get; set; }

@@ -7,16 +7,13 @@ using System.ServiceModel.Security;
 namespace SoldeRo
 {
    /// <summary>
-   /// No EmitDefaultValue = false, so Product is always sent, and an unset value goes out as 0.
+   /// An unset Product (0) is left out, so the list is not filtered by product.
    /// </summary>
    [DataContract]
    public  class ListProductFieldsRequestDto: BaseListDto
    {
       /// <summary> Filter by product ID </summary>
-      /// <remarks>
-      /// This member has no EmitDefaultValue = false, so a zero product is still sent.
-      /// </remarks>
-      [DataMember(Name="product")]
+      [DataMember(Name="product", EmitDefaultValue = false)]
       public ulong Product { get; set; }
    }
 }

@@ -9,7 +9,7 @@ namespace SoldeRo
     /// or specific product functions.
     /// </summary>
     [ComVisible(true)]
-    [Guid("D6EED0F6-1E63-404D-98D7-9BD7E9ED01E6"), ClassInterface(ClassInterfaceType.None)]
+    [Guid("B184FB30-FA24-4C96-B40D-8C37BEEF98F0"), ClassInterface(ClassInterfaceType.None)]
     [Serializable]
     public partial class ProductFeature : IProductFeature
     {

@@ -11,7 +11,7 @@ namespace SoldeRo
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    [Guid("A9D031C5-E976-3D0D-A4A0-649EF16AE80C")]
+    [Guid("908BA7E8-008C-4ED1-8F97-AD2D8BD0D37E")]
     [Serializable]
     public class CustomField : ICustomField
     {

@@ -12,7 +12,7 @@ namespace SoldeRo
     /// </summary>
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
+    [Guid("B84E6092-5A24-4B75-8BF2-33C01207CE15")]
     [Serializable]
     public class DeviceService : BaseService, IDeviceService
     {

@@ -5,7 +5,7 @@ namespace SoldeRo
     /// <summary>
     /// Device interface.
     /// </summary>
-    [Guid("C912299C-BFE2-4505-885F-003EFB031FD8")]
+    [Guid("5E0C0B6A-47F5-4CCF-8D16-6FB58CF168E1")]
     public interface IDevice
     {
         /// <summary>

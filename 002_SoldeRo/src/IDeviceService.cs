@@ -9,7 +9,7 @@ namespace SoldeRo
     /// <summary>
     /// Device service interface.
     /// </summary>
-    [Guid("57953C50-E2F4-4ABB-A681-C11D78CAE1F1")]
+    [Guid("717CB997-7FC8-47C9-BD93-90F7E412E2EC")]
     public interface IDeviceService : IService
     {
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization;
@@ -128,7 +129,7 @@ namespace SoldeRo
             {
                 // Written without a time zone suffix; the value has to be read back as UTC for it
                 // to match.
-                return ValidityPeriod.ToString("yyyy-MM-ddTHH:mm:ss");
+                return ValidityPeriod.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
             }
             set
             {
@@ -163,7 +164,7 @@ namespace SoldeRo
             {
                 // When the maintenance period is disabled this writes DateTime.MinValue,
                 // 0001-01-01T00:00:00.
-                return MaintenancePeriod.ToString("yyyy-MM-ddTHH:mm:ss");
+                return MaintenancePeriod.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
             }
             set
             {

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 
 namespace SoldeRo
 {
-    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
+    [Guid("180E5289-E9E5-4EAB-9E9E-174A574073A9")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
     [Serializable]

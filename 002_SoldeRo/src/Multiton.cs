@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace SoldeRo {
     /// <summary>
@@ -11,9 +12,9 @@ namespace SoldeRo {
         protected Multiton(Guid id)
         {
             Id = id;
-            // The static list holds a strong reference, so an instance stays reachable and its
-            // finalizer does not run while it is listed.
-            Instances.Add(this);
+            // The static table holds a weak reference, so an instance the caller drops can still be
+            // collected, and its entry goes with it.
+            Instances.Add(this, null);
         }
 
         ~Multiton()
@@ -26,7 +27,7 @@ namespace SoldeRo {
         /// </summary>
         public Guid Id { get; }
 
-        private static readonly List<Multiton<T>> Instances = new List<Multiton<T>>();
+        private static readonly ConditionalWeakTable<Multiton<T>, object> Instances = new ConditionalWeakTable<Multiton<T>, object>();
 
         /// <summary>
         /// Returns the first instance whose Id matches, cast to T; gives null when none matches or
@@ -36,9 +37,9 @@ namespace SoldeRo {
         {
             foreach (var instance in Instances)
             {
-                if (instance.Id == id)
+                if (instance.Key.Id == id)
                 {
-                    return instance as T;
+                    return instance.Key as T;
                 }
             }
 

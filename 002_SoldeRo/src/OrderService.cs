@@ -12,7 +12,7 @@ namespace SoldeRo
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
+    [Guid("B290AD23-6C99-430C-A4EE-9F7223FEBB14")]
     [Serializable]
     public partial class OrderService : BaseService, IOrderService
     {

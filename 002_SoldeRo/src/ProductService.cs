@@ -12,7 +12,7 @@ namespace SoldeRo
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComVisible(true)]
-    [Guid("131D87BF-B820-4213-8AD4-631FACB51937")]
+    [Guid("DCCC1565-FE86-4965-B6B0-532AEFA35358")]
     [Serializable]
     public class ProductService : BaseService, IProductService
     {

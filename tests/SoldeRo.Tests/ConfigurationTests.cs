@@ -46,6 +46,14 @@ namespace SoldeRo.Tests
         }
 
         [Fact]
+        public void ComClassesAndInterfacesEachHaveTheirOwnGuid()
+        {
+            var registered = typeof(ManagementService).Assembly.GetExportedTypes()
+                .Where(t => (t.IsInterface || !t.IsAbstract) && t.IsDefined(typeof(System.Runtime.InteropServices.GuidAttribute), false));
+            Assert.All(registered.GroupBy(t => (t.IsInterface, t.GUID)), sharing => Assert.Single(sharing));
+        }
+
+        [Fact]
         public void IsOnlineIsFalseAndThrowsWhenNothingListens()
         {
             var service = new ManagementService(ConfigAt(DeadUrl())).ProductService;

@@ -105,6 +105,7 @@ namespace SoldeRo.Tests
             var listed = _licenses.ListLicenseCustomFields(new ListCustomFieldsRequestDto { License = 2 }, out uint count);
             Assert.Equal(1u, count);
             Assert.Equal((created.Id, "seats", "7", "Seats bought"), (listed[0].Id, listed[0].Name, listed[0].Value, listed[0].Description));
+            Assert.Contains(_licenses.ListLicenseCustomFields(new ListCustomFieldsRequestDto(), out _), f => f.Id == created.Id);
 
             _licenses.DeleteLicenseCustomField(created.Id);
             Assert.Null(_licenses.ListLicenseCustomFields(new ListCustomFieldsRequestDto { License = 2 }, out count));

@@ -67,7 +67,8 @@ namespace SoldeRo.Tests
             {
                 Product = 2, Name = "region", DefaultValue = "eu", Description = "Sales region", ValueType = "text",
             });
-            ProductCustomField listed = _products.ListProductCustomFields(new ListProductFieldsRequestDto { Product = 2 }, out _)
+            // No product given: the list is not filtered by product.
+            ProductCustomField listed = _products.ListProductCustomFields(new ListProductFieldsRequestDto(), out _)
                 .Single(f => f.Id == created.Id);
             Assert.Equal(("region", "eu", "Sales region", "text", 2ul),
                 (listed.Name, listed.DefaultValue, listed.Description, listed.DataType, listed.Product));

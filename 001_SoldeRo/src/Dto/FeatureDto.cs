@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.Serialization;
 
 namespace SoldeRo.Dto {
@@ -14,7 +15,7 @@ namespace SoldeRo.Dto {
             Type = feature.FeatureType == LicenseFeature.Type.None ? null : feature.FeatureType.ToString().ToLower();
             MaxConsumption = feature.MaxConsumption;
             TotalConsumptions = feature.TotalConsumption;
-            ExpiryDateStr = feature.ExpiryDateUtc.ToString("yyyy-MM-ddTHH:mm:ss");
+            ExpiryDateStr = feature.ExpiryDateUtc.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
             Metadata = feature.Metadata;
         }
 

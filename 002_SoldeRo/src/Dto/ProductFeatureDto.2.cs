@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.Serialization;
 using SoldeRo.Utils;
 
@@ -29,7 +30,7 @@ internal partial class ProductFeatureDto
         ConsumptionPeriodStr = feature.ConsumptionPeriod == ConsumptionPeriod.None ? null : feature.ConsumptionPeriod.ToString().ToLower();
         // A default(DateTime) expiry means no expiry and is omitted; otherwise only the date part
         // is sent, for example "2024-03-31".
-        ExpiryDateStr = feature.ExpiryDate == default ? null : feature.ExpiryDate.ToString("yyyy-MM-dd");
+        ExpiryDateStr = feature.ExpiryDate == default ? null : feature.ExpiryDate.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         // Duration is the number followed by a unit letter, for example 3 and Months give "3m".
         // When the unit is None the value is dropped even if it is non-zero.
         ValidDuration = feature.ValidityDurationUnit == ValidityDurationUnit.None
@@ -43,8 +44,8 @@ internal partial class ProductFeatureDto
         Id = feature.Id;
         // Creation and update times keep only the date part, so the time of day is lost when they
         // are sent back.
-        CreatedAtStr = feature.CreatedAt == default ? null : feature.CreatedAt.ToString("yyyy-MM-dd");
-        UpdatedAtStr = feature.UpdatedAt == default ? null : feature.UpdatedAt.ToString("yyyy-MM-dd");
+        CreatedAtStr = feature.CreatedAt == default ? null : feature.CreatedAt.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+        UpdatedAtStr = feature.UpdatedAt == default ? null : feature.UpdatedAt.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
         Name = feature.Name;
         IsDeleted = feature.IsDeleted;
         Type = feature.FeatureType;

@@ -81,7 +81,7 @@ namespace SoldeRo.Http
                 string urlWithQuery = GetUrlWithParams(requestUrl, dto);
                 HttpWebRequest request = CreateRequest(urlWithQuery, "GET");
                 CheckConnection(request.Proxy);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
                 var statusCode = (int)response.StatusCode;
                 string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
@@ -126,7 +126,7 @@ namespace SoldeRo.Http
 
                 HttpWebRequest request = CreateRequest(requestUrl, "GET");
                 CheckConnection(request.Proxy);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
                 var statusCode = (int)response.StatusCode;
                 string responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
@@ -154,7 +154,7 @@ namespace SoldeRo.Http
 
                 var request = CreateRequest(requestUrl, "DELETE");
                 CheckConnection(request.Proxy);
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
 
                 var statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
@@ -190,7 +190,7 @@ namespace SoldeRo.Http
                     sw.Write(dto);
                 }
 
-                var response = (HttpWebResponse)request.GetResponse();
+                using var response = (HttpWebResponse)request.GetResponse();
                 int statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
@@ -268,7 +268,7 @@ namespace SoldeRo.Http
                 var ms = new MemoryStream();
                 ser.WriteObject(ms, dto);
                 var jsonBytes = ms.ToArray();
-                var str = base64Encode ? Convert.ToBase64String(jsonBytes) : Encoding.Default.GetString(jsonBytes);
+                var str = base64Encode ? Convert.ToBase64String(jsonBytes) : Encoding.UTF8.GetString(jsonBytes);
                 return str;
             }
             catch (SerializationException se)
@@ -307,7 +307,7 @@ namespace SoldeRo.Http
 
                 var request = CreateRequest("", "HEAD");
                 CheckConnection(request.Proxy);
-                var response = (HttpWebResponse)request.GetResponse();
+                using var response = (HttpWebResponse)request.GetResponse();
 
                 LogResponse((int)response.StatusCode, null);
             }
@@ -572,7 +572,7 @@ namespace SoldeRo.Http
                     sw.Write(dto);
                 }
 
-                var response = (HttpWebResponse)request.GetResponse();
+                using var response = (HttpWebResponse)request.GetResponse();
                 int statusCode = (int)response.StatusCode;
                 var responseParams = new StreamReader(response.GetResponseStream()).ReadToEnd();
 
