@@ -29,8 +29,7 @@ namespace SoldeRo
         public Product FetchProductForOrder(string orderUid, uint productId)
         {
             var response = Get($"store/orders/{ Uri.EscapeUriString(orderUid)}/products/{ Uri.EscapeUriString(productId.ToString()) }");
-            var ret = new Product(response.GetContent<ProductDto>());
-            return ret;
+            return new Product(response.GetContent<ProductDto>());
         }
 
         /// <summary>

@@ -125,8 +125,7 @@ namespace SoldeRo
             var res_license = _managementService.CheckLicense(license, hardwareId);
             // The returned license carries its custom fields, which costs at least one extra
             // request.
-            License resLicense = updateCustomFields(res_license);
-            return resLicense;
+            return updateCustomFields(res_license);
         }
 
         /// <summary>

@@ -76,7 +76,7 @@ namespace SoldeRo
                 return;
             }
 
-            foreach (var f in dir.GetFiles("SoldeRoLog.txt"))
+            foreach (var f in dir.GetFiles(Logger.LogFileName))
             {
                 f.Delete();
             }

@@ -153,7 +153,7 @@ namespace SoldeRo
     {
         public ManagementExtendedOptions()
         {
-            NetworkTimeout = 7;
+            NetworkTimeout = Constants.DEFAULT_NETWORK_TIMEOUT_SECONDS;
             EnableLogging = false;
             Proxy = new ProxySettings();
         }

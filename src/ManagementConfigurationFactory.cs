@@ -32,7 +32,7 @@ namespace SoldeRo
         /// <param name="enableLogging"> Bool parameter that turns on/off the logging (default is false). </param>
         /// <param name="networkTimeout"> The number of seconds request waits before throwing a Timeout exception (default is 7 seconds). </param>
         /// <param name="serviceURL"> SoldeRo service URL </param>
-        public ManagementExtendedOptions CreateExtendedOptions(string logFilePath, bool enableLogging = false, int networkTimeout = 7, string serviceURL = null)
+        public ManagementExtendedOptions CreateExtendedOptions(string logFilePath, bool enableLogging = false, int networkTimeout = Constants.DEFAULT_NETWORK_TIMEOUT_SECONDS, string serviceURL = null)
         {
             // A null serviceURL keeps the built-in default address. When logging is off, the path
             // is still used for offline license files.

@@ -91,8 +91,7 @@ namespace SoldeRo
             licenses = licenses.TrimEnd(charsToTrim);
             licenses = licenses.Replace("\"", null);
 
-            string[] licensesList = licenses.Split(',');
-            return licensesList;
+            return licenses.Split(',');
         }
 
         /// <summary>

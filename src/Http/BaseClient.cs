@@ -103,14 +103,13 @@ namespace SoldeRo.Http
         public ResponseDto Get<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
         {
             string response = Get(requestUrl, dto);
-            var responseDto = ReadResponse<ResponseDto>(response);
-            return responseDto;
+            return ReadResponse<ResponseDto>(response);
         }
 
-        public string Get(string requestlUrl)
+        public string Get(string requestUrl)
         {
             // A string has no DataMember properties, so the URL is sent without a query string.
-            return Get(requestlUrl, "");
+            return Get(requestUrl, "");
         }
 
         /// <summary>
@@ -268,8 +267,7 @@ namespace SoldeRo.Http
                 var ms = new MemoryStream();
                 ser.WriteObject(ms, dto);
                 var jsonBytes = ms.ToArray();
-                var str = base64Encode ? Convert.ToBase64String(jsonBytes) : Encoding.UTF8.GetString(jsonBytes);
-                return str;
+                return base64Encode ? Convert.ToBase64String(jsonBytes) : Encoding.UTF8.GetString(jsonBytes);
             }
             catch (SerializationException se)
             {
@@ -291,8 +289,7 @@ namespace SoldeRo.Http
         public ResponseDto Post<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
         {
             string response = Post(requestUrl, dto);
-            var responseDto = ReadResponse<ResponseDto>(response);
-            return responseDto;
+            return ReadResponse<ResponseDto>(response);
         }
 
         /// <summary>
@@ -599,8 +596,7 @@ namespace SoldeRo.Http
         public ResponseDto Patch<RequestDto, ResponseDto>(string requestUrl, RequestDto dto)
         {
             string response = Patch(requestUrl, dto);
-            var responseDto = ReadResponse<ResponseDto>(response);
-            return responseDto;
+            return ReadResponse<ResponseDto>(response);
         }
     }
 }

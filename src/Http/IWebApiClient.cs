@@ -5,7 +5,7 @@ namespace SoldeRo.Http
     /// </summary>
     interface IWebApiClient
     {
-        string Get(string requestlUrl);
+        string Get(string requestUrl);
         string Get<RequestDto>(string requestUrl, RequestDto dto);
         string Post(string requestUrl, string dto);
         string Post<RequestDto>(string requestUrl, RequestDto dto);

@@ -6,7 +6,7 @@ using Xunit;
 namespace SoldeRo.Tests
 {
     /// <summary>
-    /// Jobs 16-17: devices and device variables. The devices come from the stub's data file:
+    /// Devices and device variables. The devices come from the stub's data file:
     /// 1 "alpha" and 2 "beta" on license 1 (PE01-AAAA-BBBB-CCCC), 3 "gamma" on license 2; device 1
     /// holds variable "os_build". Borrowing uses device 1, blacklisting device 2, resetting device 3.
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 namespace SoldeRo.Tests
 {
     /// <summary>
-    /// License jobs 4-9 and 24 through ManagementService.LicenseService against the stub. Tests that
+    /// Licenses through ManagementService.LicenseService against the stub. Tests that
     /// change a license make their own through OrderService.CreateOrder; the seed licenses of order
     /// ORD-1001 are only read, except license 2, which only the state test resets.
     /// </summary>

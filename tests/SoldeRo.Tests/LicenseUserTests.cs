@@ -7,7 +7,7 @@ using Xunit;
 namespace SoldeRo.Tests
 {
     /// <summary>
-    /// Jobs 10-12: license users, license custom fields and the histories, through LicenseService
+    /// License users, license custom fields and the histories, through LicenseService
     /// against the stub (its shipped data: license 2 "VC01-DDDD-EEEE-FFFF" of product 2, whose
     /// custom field 202 is "seats"; license 1 has activations on devices 2 then 1).
     /// </summary>

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace SoldeRo.Tests
 {
-    /// <summary>Jobs 20-23: products and bundles, product features, product custom fields, installation files.</summary>
+    /// <summary>Products and bundles, product features, product custom fields, installation files.</summary>
     public class ProductTests : IClassFixture<StubServer>
     {
         private readonly IProductService _products;
