@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
-using System.Text.RegularExpressions;
 using SoldeRo.ErrorHandler;
 using SoldeRo.Utils;
 
@@ -25,9 +24,6 @@ namespace SoldeRo.Http
         /// alone.
         /// </summary>
         public const int MinConnections = 25;
-
-        private static readonly Regex SecretFieldPattern =
-            new Regex("\"(password|new_password)\"\\s*:\\s*\"(?:[^\"\\\\]|\\\\.)*\"", RegexOptions.Compiled);
 
         protected readonly ManagementConfiguration _configuration;
         protected readonly IHandleError _errorHandler;
@@ -483,21 +479,6 @@ namespace SoldeRo.Http
             {
                 Logger.LogResponse(statusCode, body);
             }
-        }
-
-        /// <summary>
-        /// Replaces the string value of "password" and "new_password" keys, including values with
-        /// escaped quotes. Example: {"password":"a\"b"} becomes {"password":"***"}. The logger's
-        /// own pattern, which the verbs now rely on, covers these keys and every other key ending
-        /// in "password".
-        /// </summary>
-        private static string MaskSecrets(string content)
-        {
-            if (string.IsNullOrEmpty(content))
-            {
-                return content;
-            }
-            return SecretFieldPattern.Replace(content, "\"$1\":\"***\"");
         }
 
         /// <summary>
